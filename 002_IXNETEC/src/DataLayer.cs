@@ -169,6 +169,7 @@ namespace IXNETEC
                     CurrentUser.UserName = dt.Rows[0]["user_name"].ToString().Trim();
                     CurrentUser.UserPassword = UserPWD;
                     CurrentUser.AdminFlag = Convert.ToInt32(dt.Rows[0]["admin_flag"].ToString().Trim());
+                    subGetAuthorizationTicket();
                     
                     return DataLayerResult.OK;
                 }
@@ -351,6 +352,14 @@ namespace IXNETEC
         }
 
         /// <summary>
+        /// Insert, Delete, Update with values for @p0, @p1...
+        /// </summary>
+        public int subExecuteSQL(string DBType, string QueryString, params object[] Values)
+        {
+            return objWebClient.subExecuteSQL(QueryString, Values);
+        }
+
+        /// <summary>
         /// ขอ query dataset จาก server
         /// </summary>
         /// <param name="TableName">ชื่อของตาราง</param>
@@ -359,6 +368,16 @@ namespace IXNETEC
         public DataTable getQueryResult(string TableName, string QueryString)
         {
             DataTable dt = objWebClient.getQueryResult(strTicket, QueryString);
+            dt.TableName = TableName;
+            return dt;
+        }
+
+        /// <summary>
+        /// query with values for @p0, @p1...
+        /// </summary>
+        public DataTable getQueryResult(string TableName, string QueryString, params object[] Values)
+        {
+            DataTable dt = objWebClient.getQueryResult(strTicket, QueryString, Values);
             dt.TableName = TableName;
             return dt;
         }

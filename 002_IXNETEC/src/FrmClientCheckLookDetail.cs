@@ -6,10 +6,6 @@ using System.Drawing;
 using System.Data.SqlClient;
 
 using IXNETEC.Comm;
-using IXNETEC.Common;
-using com.mes.control;
-using com.mes.LabelDo;
-using PSLibrary;
 
 namespace IXNETEC
 {

@@ -72,7 +72,7 @@ namespace IXNETEC
         {
             string strFilter = "";
             // 出入库类型
-            this.cmbInOutType.DataSource = this.m_DataLayer.getParameters(0, BrineLin.ParameterType.IN_OUT_TYPE, "");
+            this.cmbInOutType.DataSource = this.m_DataLayer.getParameters(0, ParameterType.IN_OUT_TYPE, "");
             this.cmbInOutType.DisplayMember = "Title";
             this.cmbInOutType.ValueMember = "Value";
             // 派车单位
@@ -132,7 +132,7 @@ namespace IXNETEC
             this.cmbTarget.DisplayMember = "company_name";
             this.cmbTarget.ValueMember = "company_code";
             // 任务状态
-            this.cmbStatus.DataSource = this.m_DataLayer.getParameters(0, BrineLin.ParameterType.MISSION_STATUS, "");
+            this.cmbStatus.DataSource = this.m_DataLayer.getParameters(0, ParameterType.MISSION_STATUS, "");
             this.cmbStatus.DisplayMember = "Title";
             this.cmbStatus.ValueMember = "Value";
             // 卡板型号
