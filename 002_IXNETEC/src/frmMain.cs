@@ -75,6 +75,7 @@ namespace IXNETEC
 				// logoff.
 				intLoginFlag = 0;
 				Application.Exit();
+				return;
 			}
 
 			//設定主窗體標題，并顯示窗體全屏
@@ -480,6 +481,10 @@ namespace IXNETEC
 		#region 更新用戶登录信息
 		private void subUpdateLoginInfo()
 		{
+			tsslUserInfo.Text = "用户：" + m_DataLayer.CurrentUser.UserName;
+			tsslCompanyType.Text = "类型：" + m_DataLayer.getParameterTitle(ParameterType.SOURCE_TARGET, m_DataLayer.CurrentUser.CompanyType) + " " + m_DataLayer.CurrentUser.CompanyName;
+			tsslLoginDatetime.Text = "登录时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+			tsslSystemDatetime.Text = "系统时间：" + Convert.ToDateTime(m_DataLayer.getSystemDatetime()).ToString("yyyy-MM-dd HH:mm");
 		}
 		#endregion
 		#region 初始化XPanderPane的打开关闭
@@ -562,7 +567,7 @@ namespace IXNETEC
             #region 出入库查询
 			else if(MenuName == "mniOperation_Query")
 			{
-                frm = new frmInOutList(m_DataLayer);
+                frm = new frmInOutQuery(m_DataLayer);
             }
 			#endregion
 
@@ -602,7 +607,7 @@ namespace IXNETEC
             #region 使用费日结
             else if (MenuName == "mniOperation_Fee")
             {
-                frm = new frmFee(m_DataLayer);
+                frm = new frmBalance(m_DataLayer);
             }
 			#endregion
 
@@ -857,7 +862,7 @@ namespace IXNETEC
 
         private void tbtnIn_Click(object sender, EventArgs e)
         {
-            subMenuEvent("mniOperation_Inbound");
+            subMenuEvent("mniOperation_In_Common");
         }
 
         private void tbtnQuery_Click(object sender, EventArgs e)

@@ -45,7 +45,13 @@ namespace XPanderControl
             if (blnCollapsed)
             {
                 blnCollapsed = false;
-                Height = intExpandedHeight;
+                // Tall enough for the buttons it holds, wherever the form's scaling put them.
+                int intBottom = intExpandedHeight;
+                foreach (Control c in Controls)
+                {
+                    intBottom = Math.Max(intBottom, c.Bottom + 4);
+                }
+                Height = intBottom;
                 Restack();
             }
         }
