@@ -197,6 +197,8 @@ namespace IXNETEC
                     tmpID2 = tmpID;
                 }
             }
+            // Mono enters the first row while adding it, before its values are set
+            dgvMain_CellEnter(null, null);
         }
 
         private void frmFinishList_Load(object sender, EventArgs e)
@@ -225,7 +227,7 @@ namespace IXNETEC
         {
             if (dgvMain.CurrentRow != null)
             {
-                strSelectedID = dgvMain.CurrentRow.Cells["dgvcID"].Value.ToString().Trim();
+                strSelectedID = Convert.ToString(dgvMain.CurrentRow.Cells["dgvcID"].Value).Trim();
             }
             else
             {
@@ -242,7 +244,7 @@ namespace IXNETEC
         {
             if (dgvIn.CurrentRow != null)
             {
-                strSelectedID = dgvIn.CurrentRow.Cells["dgvcInID"].Value.ToString().Trim();
+                strSelectedID = Convert.ToString(dgvIn.CurrentRow.Cells["dgvcInID"].Value).Trim();
             }
             else
             {
@@ -371,7 +373,7 @@ namespace IXNETEC
             {
                 if (drs[0]["target_type"].ToString().Trim()=="C" || drs[0]["target_type"].ToString().Trim()=="T")
                 {
-                    frmReturn fro = new frmReturn(m_DataLayer, OperateType.CONFIRM, strSelectedID, drs, dsConfigure);
+                    frmReturn fro = new frmReturn(m_DataLayer, OperateType.DEFAULT, strSelectedID, drs, dsConfigure);
                     fro.ShowDialog();
                 }
                 else

@@ -227,6 +227,8 @@ namespace IXNETEC
                     dgvMain.CurrentCell = dgvMain.Rows[intSelectedRow].Cells[intSelectedColumn];
                 }
             }
+            // Mono enters the first row while adding it, before its values are set
+            dgvMain_CellEnter(null, null);
         }
 
 
@@ -505,7 +507,7 @@ namespace IXNETEC
             {
                 // This keeps strSelectedID in step with the focused row. View and Confirm read
                 // this ID, not the grid.
-                strSelectedID = dgvMain.CurrentRow.Cells["dgvcID"].Value.ToString().Trim();
+                strSelectedID = Convert.ToString(dgvMain.CurrentRow.Cells["dgvcID"].Value).Trim();
             }
             else
             {

@@ -971,6 +971,9 @@ namespace IXNETEC {
 					dgvResponse.CurrentCell = dgvResponse.Rows[intSelectedRow].Cells[intSelectedColumn];
 				}
 			}
+			// Mono enters the first row while adding it, before its values are set
+			dgvRequest_CellEnter(null,null);
+			dgvResponse_CellEnter(null,null);
 		}
 		#endregion
 
@@ -1162,7 +1165,7 @@ namespace IXNETEC {
 			if ( dgvRequest.CurrentRow != null ) {
 				// The hidden id cell of the current row is remembered, so View, Edit and Confirm
 				// act on the row last entered. The id is cleared when no row is current.
-				strSelectedRequestID = dgvRequest.CurrentRow.Cells["dgvcAdjustID"].Value.ToString().Trim();
+				strSelectedRequestID = Convert.ToString(dgvRequest.CurrentRow.Cells["dgvcAdjustID"].Value).Trim();
 			}
 			else {
 				strSelectedRequestID = "";
@@ -1171,7 +1174,7 @@ namespace IXNETEC {
 
 		private void dgvResponse_CellEnter(object sender, System.Windows.Forms.DataGridViewCellEventArgs e) {
 			if ( dgvResponse.CurrentRow != null ) {
-				strSelectedAdjustID = dgvResponse.CurrentRow.Cells["dgvcMyAdjustID"].Value.ToString().Trim();
+				strSelectedAdjustID = Convert.ToString(dgvResponse.CurrentRow.Cells["dgvcMyAdjustID"].Value).Trim();
 			}
 			else {
 				strSelectedAdjustID = "";

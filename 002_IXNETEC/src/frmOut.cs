@@ -373,7 +373,7 @@ namespace IXNETEC
                 DataView dvSource = new DataView(this.dtCompany);
                 dvSource.RowFilter = sql;
                 this.cmbSource.DataSource = dvSource;
-                this.cmbSource.DisplayMember = "comany_name";
+                this.cmbSource.DisplayMember = "company_name";
                 this.cmbSource.ValueMember = "company_code";
                 this.cmbSource.SelectedValue = drSelected[0]["source_code"].ToString().Trim();
 
@@ -382,7 +382,7 @@ namespace IXNETEC
                 DataView dvTarget = new DataView(this.dtCompany);
                 dvTarget.RowFilter = sql;
                 this.cmbTarget.DataSource = dvTarget;
-                this.cmbTarget.DisplayMember = "comany_name";
+                this.cmbTarget.DisplayMember = "company_name";
                 this.cmbTarget.ValueMember = "company_code";
                 this.cmbTarget.SelectedValue = drSelected[0]["target_code"].ToString().Trim();
 
@@ -496,7 +496,7 @@ namespace IXNETEC
                 case "FC":
                 case "WC":
                 case "DC":
-                    if (strTransportType != "2" && strTransportType != "3" && strTransportType != "4")
+                    if (strTransportType == "2" || strTransportType == "3" || strTransportType == "4")
                     {
                         MessageBox.Show("出入库类型选择错误！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
@@ -508,7 +508,7 @@ namespace IXNETEC
                 case "DF":
                 case "WF":
                 case "WD":
-                    if (strTransportType != "1" && strTransportType != "3" && strTransportType != "5")
+                    if (strTransportType == "1" || strTransportType == "3" || strTransportType == "5")
                     {
                         MessageBox.Show("出入库类型选择错误！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return false;
@@ -944,8 +944,8 @@ namespace IXNETEC
                     // received 60, good 70 becomes good 60, bad 0.
                     if (Convert.ToInt32(strBadQty) < 0)
                     {
-                        this.dgvMain.CurrentRow.Cells["dgvcGoodQty"].Value = strReceivedQty;
-                        this.dgvMain.CurrentRow.Cells["dgvcBadQty"].Value = "0";
+                        this.dgvMain.CurrentRow.Cells["dgvcGoodQty"].Value = strGoodQty = strReceivedQty;
+                        this.dgvMain.CurrentRow.Cells["dgvcBadQty"].Value = strBadQty = "0";
                     }
                 }
                 // This is the shortfall of received against the shipped quantity. Example: shipped

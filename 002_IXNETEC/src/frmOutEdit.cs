@@ -2331,7 +2331,7 @@ namespace IXNETEC
             DataTable dtCheck = m_DataLayer.getQueryResult("", strSql);
             if (dtCheck != null && dtCheck.Rows.Count > 0)
             {
-                DateTime checkDate = Convert.ToDateTime(dtCheck.Rows[0][0]);
+                DateTime checkDate = dtCheck.Rows[0][0] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dtCheck.Rows[0][0]);
                 if (drSelected[0]["source_confirmed_date"] != null && drSelected[0]["source_confirmed_date"].ToString() != "")
                 {
                     DateTime sourceConfirmedDate = Convert.ToDateTime(drSelected[0]["source_confirmed_date"]);

@@ -382,6 +382,8 @@ namespace IXNETEC
                     dgvMain.CurrentCell = dgvMain.Rows[intSelectedRow].Cells[intSelectedColumn];
                 }
             }
+            // Mono enters the first row while adding it, before its values are set
+            dgvMain_CellEnter(null, null);
             
         }
         #endregion
@@ -741,7 +743,7 @@ namespace IXNETEC
         {
             if (dgvMain.CurrentRow != null)
             {
-                strSelectedID = dgvMain.CurrentRow.Cells["dgvcID"].Value.ToString().Trim();
+                strSelectedID = Convert.ToString(dgvMain.CurrentRow.Cells["dgvcID"].Value).Trim();
             }
             else
             {
