@@ -163,9 +163,9 @@ namespace IXNETEC
 
 
             //调整类型
-            this.cmbType.DataSource = this.m_DataLayer.getParameters(1, ParameterType.SOURCE_TARGET, "");
             this.cmbType.DisplayMember = "title";
             this.cmbType.ValueMember = "value";
+            this.cmbType.DataSource = this.m_DataLayer.getParameters(1, ParameterType.SOURCE_TARGET, "");
 
             //调整状态
             this.cmbStatus.DataSource = this.m_DataLayer.getParameters(1, ParameterType.ADJUST_STATUS, "");

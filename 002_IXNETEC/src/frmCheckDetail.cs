@@ -220,7 +220,10 @@ namespace IXNETEC
                                      "0",
                                      "相关记录"
                                  };
-                dgvDetail.Rows.Add(arrRow);
+                // The row is filled before it joins the grid: Mono raises CellValueChanged while Rows.Add(values) fills one.
+                DataGridViewRow dgvr = new DataGridViewRow();
+                dgvr.CreateCells(dgvDetail, arrRow);
+                dgvDetail.Rows.Add(dgvr);
             }
             //主动清除所有行的选中状态
             dgvDetail.ClearSelection();
@@ -410,9 +413,8 @@ namespace IXNETEC
             cmbType.SelectedValue = "";
             cmbCompany.SelectedValue = "";
             cmbModel.SelectedValue = "";
+            subDGVRefresh();
 
-            // The quantity filters are reset just above, but the grid is not refilled here, so
-            // this loop checks only the rows the last refresh showed.
             for (int i = 0; i < dgvDetail.Rows.Count; i++)
             {
                 intBook = Convert.ToInt32(dgvDetail.Rows[i].Cells["dgvcBookQty"].Value.ToString().Trim());

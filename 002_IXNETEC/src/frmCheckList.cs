@@ -65,7 +65,7 @@ namespace IXNETEC
 
             //显示本次盘点期号
             if (strCheckedDate == string.Empty)
-                txtNextCheckedNo.Text = System.Convert.ToDateTime(m_DataLayer.getSystemDatetime()).ToString("yyyyMM",
+                txtNextCheckedNo.Text = System.Convert.ToDateTime(m_DataLayer.getSystemDatetime()).AddMonths(-1).ToString("yyyyMM",
                     System.Globalization.DateTimeFormatInfo.InvariantInfo);
             else
             {
@@ -98,11 +98,11 @@ namespace IXNETEC
                         dtCheck.Rows[i]["checked_id"].ToString().Trim(),
                         dtCheck.Rows[i]["checked_no"].ToString().Trim(),
                         dtCheck.Rows[i]["checked_by"].ToString().Trim(),
-                        System.Convert.ToDateTime(dtCheck.Rows[i]["checked_date"].ToString().Trim()).ToString("yyyy年MM月dd日 hh:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo),
+                        System.Convert.ToDateTime(dtCheck.Rows[i]["checked_date"].ToString().Trim()).ToString("yyyy年MM月dd日 HH:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo),
                         dtCheck.Rows[i]["confirmed_flag"].ToString().Trim(), //预留的确认标记
                         dtCheck.Rows[i]["confirmed_flag"].ToString().Trim() == "1" ? "已确认" : "未确认",
                         dtCheck.Rows[i]["confirmed_by"].ToString().Trim(),
-                         dtCheck.Rows[i]["confirmed_flag"].ToString().Trim() == "1" ? System.Convert.ToDateTime(dtCheck.Rows[i]["confirmed_date"].ToString().Trim()).ToString("yyyy年MM月dd日 hh:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo) : ""
+                         dtCheck.Rows[i]["confirmed_flag"].ToString().Trim() == "1" ? System.Convert.ToDateTime(dtCheck.Rows[i]["confirmed_date"].ToString().Trim()).ToString("yyyy年MM月dd日 HH:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo) : ""
                         );
 
                     strOwnerCodeNamePrivous = strOwnerCodeName;
@@ -170,7 +170,7 @@ namespace IXNETEC
                 if (this.dgvList.Rows[0].Cells["dgvcConfirmedFlag"].Value.ToString().Trim() == "1")
                 {
                     MessageBox.Show(
-                             this.txtNextCheckedNo.Text.Trim() + " 盘点已经确认，不能重盘！",
+                             this.dgvList.Rows[0].Cells["dgvcCheckedNo"].Value.ToString().Trim() + " 盘点已经确认，不能重盘！",
                              "错误",
                              MessageBoxButtons.OK,
                              MessageBoxIcon.Error);
@@ -179,7 +179,7 @@ namespace IXNETEC
                 else
                 {
                     if (MessageBox.Show(
-                             this.txtNextCheckedNo.Text.Trim() + " 如果重盘，先前录入或修改的盘点数据将会全部丢失，\r\n\r\n并且重新盘点之前系统会向所有客户发盘点通知，令其停止相关出入库操作，是否继续？",
+                             this.dgvList.Rows[0].Cells["dgvcCheckedNo"].Value.ToString().Trim() + " 如果重盘，先前录入或修改的盘点数据将会全部丢失，\r\n\r\n并且重新盘点之前系统会向所有客户发盘点通知，令其停止相关出入库操作，是否继续？",
                              "重新盘点",
                              MessageBoxButtons.YesNo,
                              MessageBoxIcon.Warning,
@@ -207,8 +207,8 @@ namespace IXNETEC
             // The delete and insert run as one batch. The client-wide stop notice is replaced, so
             // there is only ever one notice row for this company.
             strSQLArray[0] = "delete from ixnetec_check_inform where project_code= '" + m_DataLayer.CurrentUser.ProjectCode+"' and company_code='"+m_DataLayer.CurrentUser.CompanyCode+"'";
-            strSQLArray[1] = "insert into ixnetec_check_inform(company_code,company_name,begin_date,checked_by) values ('" +
-                m_DataLayer.CurrentUser.CompanyCode + "','" +
+            strSQLArray[1] = "insert into ixnetec_check_inform(project_code,company_code,company_name,begin_date,checked_by) values ('" +
+                m_DataLayer.CurrentUser.ProjectCode + "','" + m_DataLayer.CurrentUser.CompanyCode + "','" +
                 m_DataLayer.CurrentUser.CompanyName.Replace("'", "''") + "','" +
                 m_DataLayer.getSystemDatetime() + "','" +
                 m_DataLayer.CurrentUser.UserName.Replace("'", "''") + "')";
@@ -223,7 +223,7 @@ namespace IXNETEC
             string PrevCheckedID, NextCheckedID;                          //期号
      
             PrevCheckedNo = this.txtPrevCheckedNo.Text.Trim();             //计算期号
-            NextCheckedNo = this.txtNextCheckedNo.Text.Trim();
+            NextCheckedNo = this.dgvList.Rows[0].Cells["dgvcCheckedNo"].Value.ToString().Trim();  //重盘的是最近一期
             PrevCheckedID = this.dgvList.Rows[0].Cells["dgvcCheckedID"].Value.ToString().Trim();             //重新盘点期号， 
             NextCheckedID = "0";                                           //本次盘点期号， 
 
@@ -267,7 +267,7 @@ namespace IXNETEC
 
             #region 捞明细
             
-            DataSet dsTrayData = m_DataLayer.IXNETECGetCheckData(m_DataLayer.CurrentUser.CompanyCode, NextCheckedID);
+            DataSet dsTrayData = m_DataLayer.IXNETECGetCheckData(m_DataLayer.CurrentUser.ProjectCode, NextCheckedID);
             int intLastQty =  0,        // 上期盘点结存
                 intInQty =   0,         // 本期入仓数量
                 intOutQty =     0,      // 本期出仓货托
@@ -293,7 +293,7 @@ namespace IXNETEC
                 {
                     strTrayCode = dtTray.Rows[j]["tray_code"].ToString().Trim();
 
-                    DataRow[] rowCheck = dsTrayData.Tables[0].Select("owner_code='" + m_DataLayer.CurrentUser.ProjectCode + "' and tray_code='" + strTrayCode + "' and company_code='" + strCompanyCode + "'");
+                    DataRow[] rowCheck = dsTrayData.Tables[0].Select("owner_code='" + m_DataLayer.CurrentUser.CompanyCode + "' and tray_code='" + strTrayCode + "' and company_code='" + strCompanyCode + "'");
                     // Stock coming in has two sources in the same table: sends where this site is
                     // the target ('S') and returns where it is the collector ('R').
                     DataRow[] rowInform = dsTrayData.Tables[1].Select("owner_code='" + m_DataLayer.CurrentUser.ProjectCode + "' and tray_code='" + strTrayCode + "' and ((target_code='" + strCompanyCode + "' and send_return='S') or (return_code='" + strCompanyCode + "' and send_return='R'))");
@@ -391,7 +391,7 @@ namespace IXNETEC
             if (fd.ShowDialog() == DialogResult.OK)            
             {
                 //保存盘点数据
-                if (m_DataLayer.IXNETECCheck(m_DataLayer.CurrentUser.CompanyCode, PrevCheckedID, NextCheckedNo,m_DataLayer.CurrentUser.UserName,dtCheckData,OperateType.MODIFY) != "0")
+                if (m_DataLayer.IXNETECCheck(m_DataLayer.CurrentUser.ProjectCode, PrevCheckedID, NextCheckedNo,m_DataLayer.CurrentUser.UserName,dtCheckData,OperateType.MODIFY) != "0")
                 {
                     subRefreshData();
                     subDGVRefresh();
@@ -462,8 +462,8 @@ namespace IXNETEC
             //发消息到所有客户
             string []strSQLArray = new string[2];
             strSQLArray[0] = "delete from ixnetec_check_inform where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and company_code='" + m_DataLayer.CurrentUser.CompanyCode + "'";
-            strSQLArray[1] ="insert into ixnetec_check_inform(company_code,company_name,begin_date,checked_by) values ('"+
-                m_DataLayer.CurrentUser.CompanyCode+"','"+
+            strSQLArray[1] ="insert into ixnetec_check_inform(project_code,company_code,company_name,begin_date,checked_by) values ('"+
+                m_DataLayer.CurrentUser.ProjectCode+"','"+m_DataLayer.CurrentUser.CompanyCode+"','"+
                 m_DataLayer.CurrentUser.CompanyName.Replace("'", "''")+"','"+
                 m_DataLayer.getSystemDatetime()+"','"+
                 m_DataLayer.CurrentUser.UserName.Replace("'", "''")+"')";
@@ -546,7 +546,7 @@ namespace IXNETEC
                     strTrayCode = dtTray.Rows[j]["tray_code"].ToString().Trim();
                     
 
-                    DataRow[] rowCheck = dsTrayData.Tables[0].Select("owner_code='" + m_DataLayer.CurrentUser.ProjectCode + "' and tray_code='" + strTrayCode + "' and company_code='" + strCompanyCode + "'");
+                    DataRow[] rowCheck = dsTrayData.Tables[0].Select("owner_code='" + m_DataLayer.CurrentUser.CompanyCode + "' and tray_code='" + strTrayCode + "' and company_code='" + strCompanyCode + "'");
                     DataRow[] rowInform = dsTrayData.Tables[1].Select("owner_code='" + m_DataLayer.CurrentUser.ProjectCode + "' and tray_code='" + strTrayCode + "' and ((target_code='" + strCompanyCode + "' and send_return='S') or (return_code='" + strCompanyCode + "' and send_return='R'))");
                     DataRow[] rowOut = dsTrayData.Tables[1].Select("owner_code='" + m_DataLayer.CurrentUser.ProjectCode + "' and tray_code='" + strTrayCode + "' and source_code='" + strCompanyCode + "'");
                     DataRow[] rowPurchase = dsTrayData.Tables[2].Select("owner_code='" + m_DataLayer.CurrentUser.ProjectCode + "' and tray_code='" + strTrayCode + "' and company_code='" + strCompanyCode + "'");
@@ -687,7 +687,7 @@ namespace IXNETEC
                 // The dialog's own table is saved, because the user's edits are held there.
                 dtCheck = fd.dtCheck;
                 //保存盘点数据
-                m_DataLayer.IXNETECCheck(m_DataLayer.CurrentUser.CompanyCode, strCheckedID, strCheckedNo, m_DataLayer.CurrentUser.UserName,dtCheck,OperateType.MODIFY);
+                m_DataLayer.IXNETECCheck(m_DataLayer.CurrentUser.ProjectCode, strCheckedID, strCheckedNo, m_DataLayer.CurrentUser.UserName,dtCheck,OperateType.MODIFY);
             }
  
         }

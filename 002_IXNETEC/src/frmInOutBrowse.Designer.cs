@@ -680,7 +680,7 @@ namespace IXNETEC
             dataGridViewCellStyle23.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.dgvcOutTargetType.DefaultCellStyle = dataGridViewCellStyle23;
             this.dgvcOutTargetType.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.dgvcOutTargetType.HeaderText = "发货方类型";
+            this.dgvcOutTargetType.HeaderText = "收货方类型";
             this.dgvcOutTargetType.Name = "dgvcOutTargetType";
             this.dgvcOutTargetType.ReadOnly = true;
             this.dgvcOutTargetType.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -690,7 +690,7 @@ namespace IXNETEC
             // dgvcOutTarget
             // 
             this.dgvcOutTarget.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
-            this.dgvcOutTarget.HeaderText = "发货方名称";
+            this.dgvcOutTarget.HeaderText = "收货方名称";
             this.dgvcOutTarget.Name = "dgvcOutTarget";
             this.dgvcOutTarget.ReadOnly = true;
             this.dgvcOutTarget.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -770,7 +770,7 @@ namespace IXNETEC
             // 
             dataGridViewCellStyle18.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             this.dgvcConsumeDate.DefaultCellStyle = dataGridViewCellStyle18;
-            this.dgvcConsumeDate.HeaderText = "购买日期";
+            this.dgvcConsumeDate.HeaderText = "报损日期";
             this.dgvcConsumeDate.Name = "dgvcConsumeDate";
             this.dgvcConsumeDate.ReadOnly = true;
             // 
