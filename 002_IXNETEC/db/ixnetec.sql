@@ -119,11 +119,21 @@ create table ixnetec_out_tray (
     checked_id    int not null default 0
 );
 
+-- Each tray line as a movement from its source to its target: a sent line ('S') once the sender
+-- has confirmed, a returned line ('R') from the note's target to the collector once the return is
+-- confirmed.
 create view v_ixnetec_out as
     select main.project_code, main.source_type, main.source_code, main.target_type,
            main.target_code, main.operation_date, tray.tray_code, tray.tray_qty
     from ixnetec_out main
-    join ixnetec_out_tray tray on main.project_code = tray.project_code and main.out_id = tray.out_id;
+    join ixnetec_out_tray tray on main.project_code = tray.project_code and main.out_id = tray.out_id
+    where tray.send_return = 'S' and main.mission_status > '0'
+    union all
+    select main.project_code, main.target_type, main.target_code, main.return_type,
+           main.return_code, main.operation_date, tray.tray_code, tray.tray_qty
+    from ixnetec_out main
+    join ixnetec_out_tray tray on main.project_code = tray.project_code and main.out_id = tray.out_id
+    where tray.send_return = 'R' and main.mission_status > '2';
 
 create table ixnetec_adjust (
     adjust_id             int auto_increment primary key,

@@ -273,6 +273,7 @@ namespace IXNETEC
                     frmCaCheckDetail vvfrmClientCheckDetail = new frmCaCheckDetail(m_DataLayer, vvdrwClientDailyCheck[0]["checked_no"].ToString().Trim(), vvdrwLastClientDailyCheck, vvdrwClientDailyCheck[0], BrineLin.OperateType.DEFAULT);
                     if (vvfrmClientCheckDetail.ShowDialog() == DialogResult.OK)
                     {
+                        tbtnSearch_Click(null, null);
                     }
                 }
             }

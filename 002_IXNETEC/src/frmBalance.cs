@@ -144,7 +144,7 @@ namespace IXNETEC
                     string strLastDate = "";
                     if(strBalance[1] != string.Empty)
                         strLastDate = Convert.ToDateTime(strBalance[1]).ToString("yyyy年MM月dd日",System.Globalization.DateTimeFormatInfo.InvariantInfo);
-                    dgvMain.Rows.Add(drs[i]["type"].ToString().Trim(),drs[i]["value"].ToString().Trim(),drs[i]["title"].ToString().Trim(),strBalance[0].ToString(),strLastDate,strBalance[4],strBalance[2],strBalance[3] == "0" ? "已确认" : "未确认","查看");
+                    dgvMain.Rows.Add(drs[i]["type"].ToString().Trim(),drs[i]["value"].ToString().Trim(),drs[i]["title"].ToString().Trim(),strBalance[0].ToString(),strLastDate,strBalance[4],strBalance[2],strBalance[3] == "1" ? "已确认" : "未确认","查看");
                 }
             }
             else
@@ -155,7 +155,7 @@ namespace IXNETEC
                     string strLastDate = "";
                     if(strBalance[1] != string.Empty)
                         strLastDate = Convert.ToDateTime(strBalance[1]).ToString("yyyy年MM月dd日",System.Globalization.DateTimeFormatInfo.InvariantInfo);
-                    dgvMain.Rows.Add(dtUser.Rows[i]["type"].ToString().Trim(),dtUser.Rows[i]["value"].ToString().Trim(),dtUser.Rows[i]["title"].ToString().Trim(),strBalance[0].ToString(),strLastDate,strBalance[4],strBalance[2],strBalance[3] == "0" ? "已确认" : "未确认","查看");
+                    dgvMain.Rows.Add(dtUser.Rows[i]["type"].ToString().Trim(),dtUser.Rows[i]["value"].ToString().Trim(),dtUser.Rows[i]["title"].ToString().Trim(),strBalance[0].ToString(),strLastDate,strBalance[4],strBalance[2],strBalance[3] == "1" ? "已确认" : "未确认","查看");
                 }
             }
         }
@@ -383,6 +383,7 @@ namespace IXNETEC
             {
                 MessageBox.Show("没有选定结算对象","错误",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
             }
+            subDGVRefresh();
 
             this.Cursor = Cursors.Default;
         }
@@ -407,6 +408,12 @@ namespace IXNETEC
 
         private void dgvMain_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
+            //Mono进入新加的第一行时该行还没有值，待赋值后再处理
+            if(dgvMain.CurrentRow != null && dgvMain.CurrentRow.Cells["dgvcCode"].Value == null)
+            {
+                BeginInvoke(new DataGridViewCellEventHandler(dgvMain_CellEnter), sender, e);
+                return;
+            }
             if(dgvMain.CurrentRow != null)
             {
                 cmbTarget.SelectedValue = dgvMain.CurrentRow.Cells["dgvcCode"].Value.ToString().Trim();

@@ -45,7 +45,7 @@ namespace IXNETEC
                 dtDate = dtDate.AddDays(1);
                 strCheckNo = dtDate.ToShortDateString();
             }
-            dtpCheck.Text = strCheckNo;
+            dtpCheck.Value = Convert.ToDateTime(strCheckNo);
             // The picker is disabled in the designer, so the date shown is the one used and the
             // user only confirms or cancels.
             dtpCheck.TabStop = false;

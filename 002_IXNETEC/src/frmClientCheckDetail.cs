@@ -59,7 +59,7 @@ namespace IXNETEC
         {
             m_DataLayer = dl;
             dtCompany = DTCompany;
-            dtTray = DTTray;
+            dtTray = DTTray.Copy();
             strCheckedID = CheckedID;
             InitializeComponent();
         }
@@ -101,7 +101,7 @@ namespace IXNETEC
         /// </summary>
         private void subInitializeData()
         {
-            // This adds an entry with an empty tray_code and the model "合计" to the caller's table.
+            // This adds an entry with an empty tray_code and the model "合计" to the form's own copy.
             // The totals row passes "" as its tray code, so its combo cell displays "合计".
             DataRow dr = dtTray.NewRow();
             dr["tray_code"] = "";

@@ -654,6 +654,8 @@ namespace IXNETEC
 								 dtCheck.Rows[i]["confirmed_by"].ToString(),
 								 dtCheck.Rows[i]["confirmed_date"].ToString());
 			}
+			// Mono enters the first row while adding it, before its values are set
+			dgvMain_CellEnter(null, null);
 		}
 
 
@@ -820,7 +822,7 @@ namespace IXNETEC
 			{
 				// The selected reconciliation ID is cached on every cell entry. View and Delete
 				// use this value rather than reading the row again.
-				strSelectedID = dgvMain.CurrentRow.Cells["dgvcCheckedID"].Value.ToString().Trim();
+				strSelectedID = Convert.ToString(dgvMain.CurrentRow.Cells["dgvcCheckedID"].Value).Trim();
 			}
 			else
 			{

@@ -144,21 +144,23 @@ namespace IXNETEC
 
         /// <summary>
         /// Only a user whose company type is "F" and whose AdminFlag is not 0 may keep the form
-        /// open. Everyone else gets a message and the form closes.
+        /// open. Everyone else gets a message when it is shown, and the form closes.
         /// </summary>
         protected override void OnVisibleChanged(EventArgs e)
         {
+            if (!this.Visible)
+                return;
             if (this.m_DataLayer.CurrentUser.CompanyType != "F")
             {
                 MessageBox.Show("只有酒厂管理员才能使用此功能！", "权限受限", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                this.Close();
+                this.BeginInvoke(new MethodInvoker(this.Close));
             }
             else
             {
                 if (this.m_DataLayer.CurrentUser.AdminFlag == 0)
                 {
                     MessageBox.Show("只有管理员才能使用此功能！", "权限受限", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    this.Close();
+                    this.BeginInvoke(new MethodInvoker(this.Close));
                 }
             }
         }
@@ -216,6 +218,7 @@ namespace IXNETEC
                             this.dgvMain.CurrentRow.Cells["dgvcGuarantyFee"].Value = fcfg.strGuarantyFee;
                             this.dgvMain.CurrentRow.Cells["dgvcMaxQty"].Value = fcfg.strDefaultQty;
                             this.dgvMain.CurrentRow.Cells["dgvcUsageFee"].Value = fcfg.strUsageFee;
+                            this.subDGVRefresh();
                         }
                     }
                 }
