@@ -893,13 +893,13 @@ namespace IXNETEC
                 if (drs.Length > 0)
                 {
                     cmbPurchaseType.SelectedValue = drs[0]["purchase_type"].ToString().Trim();
-                    cmbModel.SelectedValue = drs[0]["tray_code"].ToString().Trim();
                     if (m_DataLayer.CurrentUser.CompanyType == "F")
                         cmbVendor.Text = drs[0]["vendor_name"].ToString().Trim();
                     else
                         cmbVendor.SelectedValue = drs[0]["vendor_code"].ToString().Trim();
+                    cmbModel.SelectedValue = drs[0]["tray_code"].ToString().Trim();
                     txtQty.Text = drs[0]["purchase_qty"].ToString().Trim();
-                    dtpBuy.Text = drs[0]["purchase_date"].ToString().Trim();
+                    dtpBuy.Value = Convert.ToDateTime(drs[0]["purchase_date"]);
                     txtUnitPrice.Text = drs[0]["unit_price"].ToString().Trim();
                     txtTotalPrice.Text = drs[0]["total_price"].ToString().Trim();
                     txtRemark.Text = drs[0]["purchase_remark"].ToString().Trim();
@@ -978,6 +978,7 @@ namespace IXNETEC
                 txtUnitPrice.Focus();
                 return false;
             }
+            subCalculatePrice();
             string total = txtTotalPrice.Text.Trim();
 
             string buy = dtpBuy.Value.ToShortDateString();
@@ -1226,7 +1227,7 @@ namespace IXNETEC
         {
             if (dgvMain.CurrentRow != null)
             {
-                strSelectedID = dgvMain.CurrentRow.Cells["dgvcID"].Value.ToString().Trim();
+                strSelectedID = Convert.ToString(dgvMain.CurrentRow.Cells["dgvcID"].Value).Trim();
                 subSetValue(strSelectedID);
             }
         }

@@ -295,12 +295,13 @@ namespace IXNETEC
                 if (myDataRow.Length > 0)
                 {
                     cmbType.SelectedValue=(myDataRow[0]["consume_type"].ToString().Trim());
+                    cmbOwner.SelectedValue = myDataRow[0]["owner_code"].ToString().Trim();
                     cmbModel.SelectedValue=(myDataRow[0]["tray_code"].ToString().Trim());
                     cmbConsumeMethod.SelectedValue=(myDataRow[0]["consume_method"].ToString().Trim());
                     cmbStatus.SelectedValue=(myDataRow[0]["consume_status"].ToString().Trim());
                     txtRelatedNo.Text = (myDataRow[0]["related_no"].ToString().Trim());
                     txtQty.Text = (myDataRow[0]["consume_qty"].ToString().Trim());
-                    dtpConsume.Text = (myDataRow[0]["consume_date"].ToString().Trim());
+                    dtpConsume.Value = Convert.ToDateTime(myDataRow[0]["consume_date"]);
                     txtRemark.Text = (myDataRow[0]["consume_remark"].ToString().Trim());
                     txtUnitFee.Text = (myDataRow[0]["unit_fee"].ToString().Trim());
                     txtTotalFee.Text = (myDataRow[0]["total_fee"].ToString().Trim());
@@ -654,7 +655,7 @@ namespace IXNETEC
 		{
 			if (dgvMain.CurrentRow != null)
 			{
-				strSelectedID = dgvMain.CurrentRow.Cells["dgvcID"].Value.ToString().Trim();
+				strSelectedID = Convert.ToString(dgvMain.CurrentRow.Cells["dgvcID"].Value).Trim();
 				subSetValue(strSelectedID);
 			}
 		}

@@ -368,8 +368,8 @@ namespace IXNETEC
             for (int i = 0; i < dtInventory.Rows.Count; i++)
             {
 
-                strInsertSqlArray[i] = "insert into ixnetec_inventory_daily_report(checked_no,tray_code,company_type,company_code,last_qty,last_good_qty,last_bad_qty,today_in_qty,today_in_good_qty,today_in_bad_qty,today_out_qty,today_out_good_qty,today_out_bad_qty,total_qty,total_good_qty,total_bad_qty,actual_qty,actual_good_qty,actual_bad_qty,history_out,history_in) " +
-                                        "values('" + EscapeSql(dtInventory.Rows[i]["checked_no"].ToString().Trim()) + "','" +
+                strInsertSqlArray[i] = "insert into ixnetec_inventory_daily_report(project_code,checked_no,tray_code,company_type,company_code,last_qty,last_good_qty,last_bad_qty,today_in_qty,today_in_good_qty,today_in_bad_qty,today_out_qty,today_out_good_qty,today_out_bad_qty,total_qty,total_good_qty,total_bad_qty,actual_qty,actual_good_qty,actual_bad_qty,history_out,history_in) " +
+                                        "values('" + EscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "','" + EscapeSql(dtInventory.Rows[i]["checked_no"].ToString().Trim()) + "','" +
                                                    EscapeSql(dtInventory.Rows[i]["tray_code"].ToString().Trim()) + "','" +
                                                    EscapeSql(dtInventory.Rows[i]["company_type"].ToString().Trim()) + "','" +
                                                    EscapeSql(dtInventory.Rows[i]["company_code"].ToString().Trim()) + "'," +
@@ -394,8 +394,8 @@ namespace IXNETEC
 
             // The closing record is keyed by the checked day's date text. The same value is the
             // checked_no written to every report row above.
-            strInsertSqlArray[dtInventory.Rows.Count] = "insert into ixnetec_inventory_daily (checked_no,checked_date,checked_by) values('" +
-                            strCheckDatetime + "','" +
+            strInsertSqlArray[dtInventory.Rows.Count] = "insert into ixnetec_inventory_daily (project_code,checked_no,checked_date,checked_by) values('" +
+                            EscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "','" + strCheckDatetime + "','" +
                             Convert.ToDateTime(m_DataLayer.getSystemDatetime()).ToShortDateString() + "','" +
                             EscapeSql(m_DataLayer.CurrentUser.UserName) + "')";
 

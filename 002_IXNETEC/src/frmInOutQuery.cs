@@ -311,14 +311,13 @@ namespace IXNETEC
                     }
                     else   //物流公司的计算
                     {
-                        // Picks up lines where the selected company appears as source, target or
-                        // return party. When strCompany is empty, this matches only lines whose
-                        // codes equal the empty string.
-                        DataRow[] drAllQueue = dtOutbound.Select("tray_code='" + str_tray_code + "' and (source_code='" + strCompany + "' or " + " target_code='" + strCompany + "' or " + "return_code='" + strCompany + "')", "tray_code");
+                        // Picks up lines where the row's company appears as source, target or
+                        // return party.
+                        DataRow[] drAllQueue = dtOutbound.Select("tray_code='" + str_tray_code + "' and (source_code='" + str_company_code + "' or " + " target_code='" + str_company_code + "' or " + "return_code='" + str_company_code + "')", "tray_code");
                         for (int intQueue = 0; intQueue < drAllQueue.Length; intQueue++)
                         {
                             // 以下为本供货商
-                            if (drAllQueue[intQueue]["source_code"].ToString().Trim() == strCompany)
+                            if (drAllQueue[intQueue]["source_code"].ToString().Trim() == str_company_code)
                             {
                                 // 目的地为计量公司
                                 if (drAllQueue[intQueue]["target_type"].ToString().Trim() == "C")
@@ -349,7 +348,7 @@ namespace IXNETEC
                             }
 
                             // 以下为本物流公司发送
-                            if (drAllQueue[intQueue]["target_code"].ToString().Trim() == strCompany)
+                            if (drAllQueue[intQueue]["target_code"].ToString().Trim() == str_company_code)
                             {
                                 // Only the send side ('S') of a line where the company is the
                                 // target adds to In. Return lines on the same shipment are ignored
@@ -365,7 +364,7 @@ namespace IXNETEC
                             }
 
                             // 以下为本物流公司接收
-                            if (drAllQueue[intQueue]["return_code"].ToString().Trim() == strCompany)
+                            if (drAllQueue[intQueue]["return_code"].ToString().Trim() == str_company_code)
                             {
                                 // 以下为已确认单据,执行中,物流公司尚未确认 归入在途中
                                 if (drAllQueue[intQueue]["mission_status"].ToString().Trim() == "3" || drAllQueue[intQueue]["mission_status"].ToString().Trim() == "9")
@@ -678,9 +677,9 @@ namespace IXNETEC
                 }
   
                 string strRowFrom = "A";
-                // Each row is written into columns A to F only. With more visible columns than
-                // that, Excel fills six cells from the first six array items.
-                string strRowTo = "F";
+                // Each row is written into columns A to G, up to 返还; the last array item, the
+                // button text of 详细情况, is left out.
+                string strRowTo = "G";
                 rg = sheet.get_Range(strRowFrom + rowcount.ToString().Trim(), strRowTo + rowcount.ToString().Trim());
                 rg.Font.Size = 10;
                 rg.Value2 = Header;

@@ -743,8 +743,8 @@ namespace IXNETEC
                     for (int ssr = 0; ssr < drOut.Length; ssr++)
                     {
                         todayOutTotal += Convert.ToInt32(drOut[ssr]["received_qty"].ToString());
-                        todayOutGood = todayOutTotal + Convert.ToInt32(drOut[ssr]["good_qty"].ToString());
-                        todayOutBad = todayOutTotal + Convert.ToInt32(drOut[ssr]["bad_qty"].ToString());
+                        todayOutGood += Convert.ToInt32(drOut[ssr]["good_qty"].ToString());
+                        todayOutBad += Convert.ToInt32(drOut[ssr]["bad_qty"].ToString());
                     }
                 }
                 else
@@ -907,7 +907,7 @@ namespace IXNETEC
                         }
                     }
                     string firstCol = "A";
-                    string lastCol = "I";
+                    string lastCol = "L";
                     titleHeadRange = worksheet.get_Range(firstCol + rr.ToString().Trim(), lastCol + rr.ToString().Trim());
                     titleHeadRange.Font.Size = 10;
                     titleHeadRange.Value2 = xlRowColumnName;

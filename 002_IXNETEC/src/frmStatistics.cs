@@ -877,9 +877,9 @@ namespace IXNETEC
 		{
             if (dgvMain.CurrentRow != null)
             {
-				// dgvcID is filled on every row, header or continuation, so its Value is not null
-				// for grid rows.
-				strSelectedID = dgvMain.CurrentRow.Cells["dgvcID"].Value.ToString().Trim();
+				// dgvcID is filled on every row, header or continuation; it is still null while
+				// Mono adds the row and moves onto it.
+				strSelectedID = Convert.ToString(dgvMain.CurrentRow.Cells["dgvcID"].Value).Trim();
 			}
 			else
 			{
