@@ -81,7 +81,9 @@ namespace IXNETEC.Tests
                     {
                         Action<Form> act = handlers[i].Value;
                         handlers.RemoveAt(i);
-                        act(f);
+                        // Run after this tick, so that the timer goes on answering the message
+                        // boxes the action opens.
+                        f.BeginInvoke(act, f);
                         return;
                     }
                 }
