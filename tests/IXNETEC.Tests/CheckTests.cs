@@ -57,7 +57,7 @@ namespace IXNETEC.Tests
             Assert.Equal(id, TestDb.Scalar("select checked_id from ixnetec_out_tray"));
             Assert.Equal(95, TestDb.Scalar("select actual_qty from ixnetec_check_detail where checked_id=@p0 and company_code='CA56'", id));
 
-            Ui.When<frmCheckDetail>(d => Later(d, "tbtnConfirm"));
+            Ui.When<frmCheckDetail>(d => Ui.Click(d, "tbtnConfirm"));
             Ui.Click(f, "tbtnConfirm");
             Assert.Equal(1, TestDb.Scalar("select main_flag from ixnetec_check where checked_id=@p0", id));
             Assert.Equal(1, TestDb.Scalar("select checked_flag from ixnetec_consume_tray"));
@@ -65,13 +65,13 @@ namespace IXNETEC.Tests
 
             // The line's related records, through 查看 and the line's 相关记录 button.
             string strTabs = null;
-            Ui.When<frmCheckDetail>(d => d.BeginInvoke((Action)(() =>
+            Ui.When<frmCheckDetail>(d =>
             {
                 DataGridView g = Ui.Get<DataGridView>(d, "dgvDetail");
                 g.CurrentCell = Row(d, "CA56").Cells["dgvcBrowse"];
                 typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, g.CurrentCell.RowIndex) });
                 d.Close();
-            })));
+            });
             Ui.When<frmInOutBrowse>(b =>
             {
                 strTabs = Ui.Get<TabPage>(b, "tpIn").Text + Ui.Get<TabPage>(b, "tpOut").Text + Ui.Get<TabPage>(b, "tpConsume").Text;
@@ -88,7 +88,7 @@ namespace IXNETEC.Tests
             TestDb.Execute("insert into ixnetec_check (project_code, checked_no, checked_by, checked_date) values ('TTBSG', @p0, 'x', now())", strNo);
             TestDb.Execute("insert into ixnetec_check_detail (project_code, checked_id, checked_no, company_type, company_code, owner_code, tray_code, book_qty, actual_qty, good_qty, surplus_qty) values ('TTBSG', (select max(checked_id) from ixnetec_check), @p0, 'T', 'CA56', 'SGTPK', 'T1', 95, 90, 90, -5)", strNo);
             frmCheckList f = Ui.Show(new frmCheckList(dl));
-            Ui.When<frmCheckDetail>(d => d.BeginInvoke((Action)(() => { Ui.Click(d, "tbtnConfirm"); d.Close(); })));
+            Ui.When<frmCheckDetail>(d => { Ui.Click(d, "tbtnConfirm"); d.Close(); });
             Ui.Click(f, "tbtnConfirm");
             Assert.Contains(strNo + " 还有 1 条记录未做盈亏处理，不能进行确认操作！", Ui.Messages);
 
@@ -96,13 +96,14 @@ namespace IXNETEC.Tests
             Pick(fa);
             Ui.When<frmAdjustDetail>(a => Ui.Click(a, "btnSave"));
             Ui.Click(fa, "tbtnEdit");
+            Assert.Equal("1|-5|1|site", TestDb.Scalar("select concat(adjust_status, '|', adjust_qty, '|', adjust_type, '|', adjusted_by) from ixnetec_check_detail where checked_no=@p0", strNo));
             frmAdjustList fl = Ui.Show(new frmAdjustList(dl));
             Pick(fl);
             Ui.When<frmAdjustDetail>(a => Ui.Click(a, "btnConfirm"));
             Ui.Click(fl, "tbtnConfirm");
             Assert.Equal("9", TestDb.Scalar("select adjust_status from ixnetec_check_detail where adjust_qty=-5"));
 
-            Ui.When<frmCheckDetail>(d => Later(d, "tbtnConfirm"));
+            Ui.When<frmCheckDetail>(d => Ui.Click(d, "tbtnConfirm"));
             Ui.Click(f, "tbtnConfirm");
             Assert.Equal(1, TestDb.Scalar("select confirmed_flag from ixnetec_check where checked_no=@p0", strNo));
         }
@@ -161,13 +162,5 @@ namespace IXNETEC.Tests
             g.EndEdit();
         }
 
-        /// <summary>
-        /// Clicks a dialog's button once the watcher's turn is over, so that the message boxes
-        /// it opens are answered.
-        /// </summary>
-        static void Later(Form f, string Button)
-        {
-            f.BeginInvoke((Action)(() => Ui.Click(f, Button)));
-        }
     }
 }

@@ -23,12 +23,12 @@ namespace IXNETEC.Tests
         public void DealerNoteIsEnteredThenConfirmedBySender()
         {
             frmOutList list = Ui.Show(new frmOutList(TestDb.Login("u1", "F", "TTBSG", 0)));
-            When<frmOut>(fo =>
+            Ui.When<frmOut>(fo =>
             {
                 Ui.Get<ComboBox>(fo, "cmbInOutType").SelectedValue = "1";
-                When<frmSelectClient>(fs => Ui.Click(fs, "btnOK"));
+                Ui.When<frmSelectClient>(fs => Ui.Click(fs, "btnOK"));
                 Ui.Click(fo, "btnSelectTarget");
-                When<frmOutTray>(ft => { Ui.Get<ComboBox>(ft, "cmbModel").SelectedValue = "T2"; Ui.Get<TextBox>(ft, "txtQty").Text = "12"; Ui.Click(ft, "btnOK"); });
+                Ui.When<frmOutTray>(ft => { Ui.Get<ComboBox>(ft, "cmbModel").SelectedValue = "T2"; Ui.Get<TextBox>(ft, "txtQty").Text = "12"; Ui.Click(ft, "btnOK"); });
                 Ui.Click(fo, "btnAdd");
                 Ui.Click(fo, "btnSave");
             });
@@ -36,7 +36,7 @@ namespace IXNETEC.Tests
             Assert.Equal("0|C001|1|12", Scalar("select concat(mission_status, '|', target_code, '|', transport_type, '|', send_qty) from ixnetec_out"));
             Assert.Equal("T2|12", Scalar("select concat(tray_code, '|', tray_qty) from ixnetec_out_tray"));
 
-            When<frmOut>(fo => Ui.Click(fo, "btnConfirm"));
+            Ui.When<frmOut>(fo => Ui.Click(fo, "btnConfirm"));
             Ui.Click(list, "tbtnConfirm");
             list.Close();
             Assert.Equal("1|u1", Scalar("select concat(mission_status, '|', source_confirmed_by) from ixnetec_out"));
@@ -49,7 +49,7 @@ namespace IXNETEC.Tests
             DataLayer dl = TestDb.Login("u2", "F", "SGTPK", 0);
             frmInList list = Ui.Show(new frmInList(dl));
             Pick(list, "dgvMain", "dgvcID");
-            When<frmOut>(fo => Ui.Click(fo, "btnConfirm"));
+            Ui.When<frmOut>(fo => Ui.Click(fo, "btnConfirm"));
             Ui.Click(list, "tbtnConfirm");
             list.Close();
             Assert.Equal("2|u2", Scalar("select concat(mission_status, '|', target_confirmed_by) from ixnetec_out where out_id='2403010001'"));
@@ -63,7 +63,7 @@ namespace IXNETEC.Tests
             DataLayer dlSender = TestDb.Login("u1", "F", "TTBSG", 0);
             frmInList list = Ui.Show(new frmInList(dlReceiver));
             Pick(list, "dgvMain", "dgvcID");
-            When<frmOut>(fo =>
+            Ui.When<frmOut>(fo =>
             {
                 Ui.Click(fo, "btnReceived");
                 DataGridView dgv = Ui.Get<DataGridView>(fo, "dgvMain");
@@ -81,19 +81,20 @@ namespace IXNETEC.Tests
             Ui.Get<ComboBox>(adjust, "cmbStatus").SelectedValue = "0";
             Ui.Click(adjust, "tbtnSearch");
             Pick(adjust, "dgvResponse", "dgvcMyModel");
-            When<frmInOutAdjustDetail>(fd => { Ui.Get<ComboBox>(fd, "cmbAdjustMethod").SelectedValue = "1"; Ui.Click(fd, "btnSave"); });
+            Ui.When<frmInOutAdjustDetail>(fd => { Ui.Get<ComboBox>(fd, "cmbAdjustMethod").SelectedValue = "2"; Ui.Get<TextBox>(fd, "txtUnitFee").Text = "3"; Ui.Click(fd, "btnSave"); });
             Ui.Click(adjust, "tbtnEdit");
             adjust.Close();
+            Assert.Equal("1|2|6.00|u1", Scalar("select concat(adjust_status, '|', adjust_method, '|', total_fee, '|', adjusted_by) from ixnetec_adjust"));
             adjust = Ui.Show(new frmInOutAdjust(dlReceiver));
             Pick(adjust, "dgvRequest", "dgvcModel");
-            When<frmInOutAdjustDetail>(fd => Ui.Click(fd, "btnConfirm"));
+            Ui.When<frmInOutAdjustDetail>(fd => Ui.Click(fd, "btnConfirm"));
             Ui.Click(adjust, "tbtnConfirm");
             adjust.Close();
             Assert.Equal(Scalar("select adjust_id from ixnetec_adjust").ToString(), Scalar("select adjust_id from ixnetec_out_tray where out_id='2403010001'").ToString());
 
             Ui.Click(list, "tbtnSearch");
             Pick(list, "dgvMain", "dgvcID");
-            When<frmOut>(fo => Ui.Click(fo, "btnConfirm"));
+            Ui.When<frmOut>(fo => Ui.Click(fo, "btnConfirm"));
             Ui.Click(list, "tbtnConfirm");
             list.Close();
             Assert.Equal("2|8", Scalar("select concat(mission_status, '|', received_qty) from ixnetec_out main join ixnetec_out_tray tray on main.out_id=tray.out_id"));
@@ -108,9 +109,9 @@ namespace IXNETEC.Tests
             DataLayer dl = TestDb.Login("u2", "F", "SGTPK", 0);
             frmReturnList list = Ui.Show(new frmReturnList(dl));
             Pick(list, "dgvMain", "dgvcID");
-            When<frmReturn>(fr =>
+            Ui.When<frmReturn>(fr =>
             {
-                When<frmOutTray>(ft => { Ui.Get<TextBox>(ft, "txtQty").Text = "9"; Ui.Click(ft, "btnOK"); });
+                Ui.When<frmOutTray>(ft => { Ui.Get<TextBox>(ft, "txtQty").Text = "9"; Ui.Click(ft, "btnOK"); });
                 Ui.Click(fr, "btnAdd");
                 Ui.Click(fr, "btnSave");
             });
@@ -119,7 +120,7 @@ namespace IXNETEC.Tests
             Assert.Equal("S|10|1|7,R|9|0|0", Scalar("select group_concat(concat(send_return, '|', tray_qty, '|', checked_flag, '|', checked_id) order by seq_no) from ixnetec_out_tray"));
 
             Pick(list, "dgvMain", "dgvcID");
-            When<frmReturn>(fr => Ui.Click(fr, "btnConfirm"));
+            Ui.When<frmReturn>(fr => Ui.Click(fr, "btnConfirm"));
             Ui.Click(list, "tbtnConfirm");
             list.Close();
             Assert.Equal("3|9|SGTPK|u2", Scalar("select concat(mission_status, '|', return_qty, '|', return_code, '|', return_confirmed_by) from ixnetec_out"));
@@ -136,7 +137,7 @@ namespace IXNETEC.Tests
             Ui.Get<ComboBox>(list, "cmbStatus").SelectedValue = "3";
             Ui.Click(list, "tbtnSearch");
             Pick(list, "dgvMain", "dgvcID");
-            When<frmOutEdit>(fe =>
+            Ui.When<frmOutEdit>(fe =>
             {
                 DataGridView dgv = Ui.Get<DataGridView>(fe, "dgvMain");
                 for (int i = 0; i < 3; i++)
@@ -145,7 +146,7 @@ namespace IXNETEC.Tests
                     typeof(Control).GetMethod("OnPreviewKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { new PreviewKeyDownEventArgs(Keys.ControlKey) });
                 }
                 dgv.CurrentCell = dgv.Rows[1].Cells["dgvcQty"];
-                When<frmOutTray>(ft => { Ui.Get<TextBox>(ft, "txtQty").Text = "7"; Ui.Click(ft, "btnOK"); });
+                Ui.When<frmOutTray>(ft => { Ui.Get<TextBox>(ft, "txtQty").Text = "7"; Ui.Click(ft, "btnOK"); });
                 Ui.Click(fe, "btnEdit");
                 Ui.Click(fe, "btnSave");
             });
@@ -163,9 +164,9 @@ namespace IXNETEC.Tests
             frmFinishList list = Ui.Show(new frmFinishList(dl));
             Pick(list, "dgvMain", "dgvcID");
             bool bConfirmShown = true;
-            When<frmReturn>(fr => { bConfirmShown = Ui.Get<Button>(fr, "btnConfirm").Visible; fr.Close(); });
+            Ui.When<frmReturn>(fr => { bConfirmShown = Ui.Get<Button>(fr, "btnConfirm").Visible; fr.Close(); });
             Ui.Click(list, "tbtnView");
-            When<frmReturn>(fr => Ui.Click(fr, "btnConfirm"));
+            Ui.When<frmReturn>(fr => Ui.Click(fr, "btnConfirm"));
             Ui.Click(list, "tbtnConfirm");
             list.Close();
             Assert.False(bConfirmShown);
@@ -179,7 +180,7 @@ namespace IXNETEC.Tests
             TestDb.Execute("insert into ixnetec_out_tray (project_code, out_id, seq_no, send_return, owner_code, tray_code, tray_model, tray_qty, received_qty, good_qty, bad_qty, cargo_remark) values ('TTBSG', '2403010001', 2, 'S', 'TTBSG', 'T2', '1100×1100', 5, 5, 5, 0, '')");
             frmOutList list = Ui.Show(new frmOutList(TestDb.Login("u1", "F", "TTBSG", 0)));
             Pick(list, "dgvMain", "dgvcID");
-            When<frmOut>(fo =>
+            Ui.When<frmOut>(fo =>
             {
                 Ui.Click(fo, "btnRemove");
                 TestDb.Execute("update ixnetec_out set mission_status='1'");
@@ -202,14 +203,6 @@ namespace IXNETEC.Tests
             TestDb.Execute("insert into ixnetec_out_tray (project_code, out_id, seq_no, send_return, owner_code, tray_code, tray_model, tray_qty, received_qty, good_qty, bad_qty, cargo_remark) values ('TTBSG', @p0, 1, 'S', 'TTBSG', 'T1', '1200×1000', 10, 10, 10, 0, '')", ID);
         }
 
-        /// <summary>
-        /// Ui.When, the action run from the window's own message loop: windows it opens in turn
-        /// (dialogs, message boxes) are then answered too.
-        /// </summary>
-        static void When<T>(Action<T> Act) where T : Form
-        {
-            Ui.When<T>(f => f.BeginInvoke(Act, f));
-        }
 
         static string Scalar(string Sql, params object[] Values)
         {

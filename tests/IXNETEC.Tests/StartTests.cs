@@ -24,7 +24,7 @@ namespace IXNETEC.Tests
             Ui.When<frmLogin>(f => f.Close());
             Assert.Equal(DialogResult.Cancel, new frmLogin(dl).ShowDialog());
 
-            When<frmLogin>(f =>
+            Ui.When<frmLogin>(f =>
             {
                 Fill(f, "nobody", "admin");
                 Fill(f, "admin", "wrong");
@@ -55,7 +55,7 @@ namespace IXNETEC.Tests
         public void ChangedPasswordIsTheOneToLogInWith()
         {
             frmMain main = Start("admin");
-            When<frmChangePWD>(f =>
+            Ui.When<frmChangePWD>(f =>
             {
                 Ui.Get<TextBox>(f, "txtOldPWD").Text = "wrong";
                 Ui.Click(f, "btnSave");
@@ -64,7 +64,7 @@ namespace IXNETEC.Tests
                 Ui.Get<TextBox>(f, "txtConfirmPWD").Text = "new1";
                 Ui.Click(f, "btnSave");
             });
-            When<frmLogin>(f => Fill(f, "admin", "new1"));
+            Ui.When<frmLogin>(f => Fill(f, "admin", "new1"));
             Ui.Get<ToolStripMenuItem>(main, "mniSystem_ChangePWD").PerformClick();
             DataLayer dl = Ui.Get<DataLayer>(main, "m_DataLayer");
             main.Dispose();
@@ -142,14 +142,6 @@ namespace IXNETEC.Tests
             Ui.Click(f, "btnLogin");
         }
 
-        /// <summary>
-        /// Ui.When, run from the window's own message loop so that the message boxes it opens are
-        /// answered too.
-        /// </summary>
-        static void When<T>(Action<T> Act) where T : Form
-        {
-            Ui.When<T>(f => f.BeginInvoke(Act, f));
-        }
 
         /// <summary>
         /// An entered (status 0) note of one send line, from a factory company to SGTPK.

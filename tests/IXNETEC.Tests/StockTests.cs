@@ -152,7 +152,7 @@ namespace IXNETEC.Tests
             frmInventoryDaily frm = Ui.Show(new frmInventoryDaily(TestDb.Login("tpk", "F", "SGTPK", 1)));
             for (int i = 0; i < 2; i++)
             {
-                Ui.When<frmDailyCheck>(f => f.BeginInvoke((Action)(() => Ui.Click(f, "btnOK"))));
+                Ui.When<frmDailyCheck>(f => Ui.Click(f, "btnOK"));
                 Ui.Click(frm, "tbtnCheck");
             }
             Assert.Equal(Day(1).Date, Ui.Get<DateTimePicker>(frm, "dtpCheckedNo").Value.Date);
@@ -169,7 +169,7 @@ namespace IXNETEC.Tests
         {
             Closed(Day(1), 100);
             frmInventoryDaily frm = Ui.Show(new frmInventoryDaily(TestDb.Login("tpk", "F", "SGTPK", 1)));
-            Ui.When<frmDailyCheck>(f => f.BeginInvoke((Action)(() => { Ui.Click(f, "btnOK"); f.Close(); })));
+            Ui.When<frmDailyCheck>(f => { Ui.Click(f, "btnOK"); f.Close(); });
             Ui.Click(frm, "tbtnCheck");
             Assert.Equal("只能做今天以前的库存日结！", Ui.Messages[0]);
             Assert.Equal(1L, TestDb.Scalar("select count(*) from ixnetec_inventory_daily"));
