@@ -125,6 +125,23 @@ namespace IXNETEC.Tests
             list.Close();
             Assert.Equal("3|9|SGTPK|u2", Scalar("select concat(mission_status, '|', return_qty, '|', return_code, '|', return_confirmed_by) from ixnetec_out"));
             Assert.Equal(9, Convert.ToInt32(Scalar("select out_qty from ixnetec_company_configure where company_code='CA56'")));
+
+            // its delivery note, previewed from the view
+            list = Ui.Show(new frmReturnList(dl));
+            Ui.Get<ComboBox>(list, "cmbStatus").SelectedValue = "3";
+            Ui.Click(list, "tbtnSearch");
+            Pick(list, "dgvMain", "dgvcID");
+            string strReport = null;
+            Ui.When<frmReturn>(fr => { Ui.Click(fr, "btnPrint"); fr.Close(); });
+            Ui.When<frmCRViewer>(fc => { strReport = Ui.Get<TextBox>(Ui.Get(fc, "rptViewer"), "txtReport").Text; fc.Close(); });
+            Ui.Click(list, "tbtnView");
+            for (int i = 0; strReport == null && i < 250; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            list.Close();
+            Assert.Contains("1\t\t塑料卡板\t1200×1000\t块\t10\t10\t9\t", strReport);
         }
 
         [Fact]
