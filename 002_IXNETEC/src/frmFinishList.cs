@@ -35,11 +35,13 @@ namespace IXNETEC
 
         protected override void OnVisibleChanged(EventArgs e)
         {
+            if (!Visible)
+                return;
             if (m_DataLayer.CurrentUser.CompanyType != "F" && m_DataLayer.CurrentUser.CompanyType != "P")
             {
                 MessageBox.Show("只有酒厂用户才能使用此功能！",
                                 "权限受限", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Close();
+                BeginInvoke(new MethodInvoker(Close));
             }
         }
 

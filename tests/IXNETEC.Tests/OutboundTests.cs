@@ -191,6 +191,19 @@ namespace IXNETEC.Tests
         }
 
         [Fact]
+        public void FinishListIsRefusedToAWarehouse()
+        {
+            Form main = Ui.Show(new Form { IsMdiContainer = true });
+            frmFinishList list = new frmFinishList(TestDb.Login("w1", "W", "WH1", 0));
+            list.MdiParent = main;
+            list.Show();
+            Application.DoEvents();
+            Assert.True(list.IsDisposed);
+            Assert.Single(Ui.Messages);
+            main.Close();
+        }
+
+        [Fact]
         public void NoteIsModifiedOnlyWhileItsStatusIsUnchanged()
         {
             Seed("2403010001", "0", "F", "SGTPK", "2");
