@@ -318,10 +318,10 @@ namespace IXNETEC
 
 
 
-                    // The carried-forward balance is the counted quantity plus its adjustment, so
-                    // an adjustment made at the last count changes this period's opening figure.
+                    // The carried-forward balance is the counted quantity: a confirmed count's
+                    // adjustments bring its book figure to what was counted.
                     for (int k = 0; k < rowCheck.Length; k++)
-                        intLastQty = intLastQty + System.Convert.ToInt32(rowCheck[k]["actual_qty"].ToString().Trim())+System.Convert.ToInt32(rowCheck[k]["adjust_qty"].ToString().Trim());
+                        intLastQty = intLastQty + System.Convert.ToInt32(rowCheck[k]["actual_qty"].ToString().Trim());
 
                     for (int k = 0; k < rowInform.Length; k++)
                         intInQty = intInQty + System.Convert.ToInt32(rowInform[k]["received_qty"].ToString().Trim());
@@ -569,7 +569,7 @@ namespace IXNETEC
 
 
                     for (int k = 0; k < rowCheck.Length; k++)
-                        intLastQty = intLastQty + System.Convert.ToInt32(rowCheck[k]["actual_qty"].ToString().Trim()) + System.Convert.ToInt32(rowCheck[k]["adjust_qty"].ToString().Trim());
+                        intLastQty = intLastQty + System.Convert.ToInt32(rowCheck[k]["actual_qty"].ToString().Trim());
 
                     for (int k = 0; k < rowInform.Length; k++)
                         intInQty = intInQty + System.Convert.ToInt32(rowInform[k]["received_qty"].ToString().Trim());

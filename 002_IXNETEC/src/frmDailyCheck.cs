@@ -403,6 +403,10 @@ namespace IXNETEC
             // are sent together.
             m_DataLayer.subExecuteSQLArray("", strInsertSqlArray);
 
+            // The day just closed is the opening report of the next day in the range.
+            strLastCheckedNo = strCheckDatetime;
+            subInitializeData();
+
         }
 
 

@@ -376,6 +376,8 @@ namespace IXNETEC
             txtPassword.Text = "";
             cmbCompanyType.SelectedIndex = -1;
             cmbCompany.DataSource = null;
+            // Mono leaves a bound combo on its first item without a change event: list that type's companies.
+            cmbCompanyType_SelectedIndexChanged(cmbCompanyType, EventArgs.Empty);
             chkAdmin.Checked = false;
         }
 
@@ -392,6 +394,7 @@ namespace IXNETEC
                 txtUserName.Text = dr["user_name"].ToString().Trim();
                 txtPassword.Text = dr["user_password"].ToString().Trim();
                 cmbCompanyType.SelectedValue = dr["company_type"].ToString().Trim();
+                cmbCompanyType_SelectedIndexChanged(cmbCompanyType, EventArgs.Empty);
                 cmbCompany.SelectedValue = dr["company_code"].ToString().Trim();
                 chkAdmin.Checked = dr["admin_flag"].ToString().Trim() != "0";
             }

@@ -8,7 +8,7 @@ namespace IXNETEC.Tests
 {
     /// <summary>
     /// Stock counts (frmCheckList, frmCheckDetail) and their surplus/shortage handling (frmAdjust,
-    /// frmAdjustList), on tray T1 of the project: the factory TTBSG holds 500 after a confirmed
+    /// frmAdjustList), on tray T1 of the project: the factory TTBSG holds 510 after a confirmed
     /// count two months back, then sends 100 to the carrier CA56, which writes 5 off.
     /// </summary>
     public class CheckTests : IDisposable
@@ -22,7 +22,7 @@ namespace IXNETEC.Tests
             TestDb.Execute("insert into ixnetec_tray (project_code, owner_code, tray_type, tray_code, tray_model) values ('TTBSG', 'TTBSG', 'C', 'T1', '1200*1000')");
             string strLastNo = DateTime.Now.AddMonths(-2).ToString("yyyyMM");
             TestDb.Execute("insert into ixnetec_check (project_code, checked_no, checked_by, checked_date, confirmed_flag, confirmed_by, confirmed_date, main_flag) values ('TTBSG', @p0, 'x', now(), 1, 'x', now(), 1)", strLastNo);
-            TestDb.Execute("insert into ixnetec_check_detail (project_code, checked_id, checked_no, company_type, company_code, owner_code, tray_code, actual_qty, adjust_qty, adjust_status) values ('TTBSG', (select max(checked_id) from ixnetec_check), @p0, 'F', 'TTBSG', 'SGTPK', 'T1', 510, -10, '9')", strLastNo);
+            TestDb.Execute("insert into ixnetec_check_detail (project_code, checked_id, checked_no, company_type, company_code, owner_code, tray_code, book_qty, actual_qty, adjust_qty, adjust_status) values ('TTBSG', (select max(checked_id) from ixnetec_check), @p0, 'F', 'TTBSG', 'SGTPK', 'T1', 520, 510, -10, '9')", strLastNo);
             TestDb.Execute("insert into ixnetec_out (project_code, out_id, source_type, source_code, target_type, target_code, operation_date, mission_status) values ('TTBSG', '0001', 'F', 'TTBSG', 'T', 'CA56', now(), '2')");
             TestDb.Execute("insert into ixnetec_out_tray (project_code, out_id, seq_no, send_return, owner_code, tray_code, tray_qty, received_qty) values ('TTBSG', '0001', 1, 'S', 'TTBSG', 'T1', 100, 100)");
             TestDb.Execute("insert into ixnetec_consume_tray (project_code, consume_date, tray_code, consume_qty, company_type, company_code, owner_code, consume_status) values ('TTBSG', now(), 'T1', 5, 'T', 'CA56', 'TTBSG', '1')");
@@ -41,16 +41,17 @@ namespace IXNETEC.Tests
         public void CountIsStartedSavedAndConfirmed()
         {
             frmCheckList f = Ui.Show(new frmCheckList(dl));
+            string strOpening = null;
             Ui.When<frmCheckDetail>(d =>
             {
-                Assert.Equal("400", Cell(d, "TTBSG", "dgvcBookQty"));
-                Assert.Equal("500", Cell(d, "TTBSG", "dgvcHistory"));   // the confirmed count's 510 and its -10
-                Assert.Equal("95", Cell(d, "CA56", "dgvcBookQty"));
-                Enter(d, "TTBSG", "400");
+                strOpening = Cell(d, "TTBSG", "dgvcHistory") + "|" + Cell(d, "TTBSG", "dgvcBookQty") + "|" + Cell(d, "CA56", "dgvcBookQty");
+                Enter(d, "TTBSG", "410");
                 Enter(d, "CA56", "95");
                 Ui.Click(d, "tbtnSave");
             });
             Ui.Click(f, "tbtnCheck");
+            // TTBSG opens at what was counted last time: 510 (book 520, adjusted by -10).
+            Assert.Equal("510|410|95", strOpening);
             // The stop notice stands until the count is confirmed.
             Assert.Equal(1L, Convert.ToInt64(TestDb.Scalar("select count(*) from ixnetec_check_inform where project_code='TTBSG'")));
             object id = TestDb.Scalar("select max(checked_id) from ixnetec_check");

@@ -85,9 +85,17 @@ namespace IXNETEC.Tests
                 Ui.Get<ComboBox>(f, "cmbCompanyType").SelectedValue = "T";
                 Ui.Get<ComboBox>(f, "cmbCompany").SelectedValue = "CA56";
                 Ui.Click(f, "tbtnSave");
+                // Next, with the T user shown, a factory user.
+                Ui.Click(f, "tbtnAdd");
+                Ui.Get<TextBox>(f, "txtUserCode").Text = "keeper";
+                Ui.Get<ComboBox>(f, "cmbCompanyType").SelectedValue = "F";
+                Ui.Get<ComboBox>(f, "cmbCompany").SelectedValue = "SGTPK";
+                Ui.Click(f, "tbtnSave");
                 f.Close();
             });
             new frmUsers(dl).ShowDialog();
+            Assert.Empty(Ui.Messages);
+            Assert.Equal("F|SGTPK", TestDb.Scalar("select concat(company_type, '|', company_code) from ixnetec_user where user_code='keeper'"));
             DataLayer dlClerk = new DataLayer();
             Assert.Equal(DataLayerResult.OK, dlClerk.IXNETECUserLogin("TTBSG", "", "clerk", "pw2"));
             Assert.Equal("T|CA56|远航货运|0", dlClerk.CurrentUser.CompanyType + "|" + dlClerk.CurrentUser.CompanyCode + "|" + dlClerk.CurrentUser.CompanyName + "|" + dlClerk.CurrentUser.AdminFlag);

@@ -147,14 +147,14 @@ namespace IXNETEC.Tests
         [Fact]
         public void DailyClosesFollowOnFromTheLastAndShowInTheReport()
         {
-            Closed(Day(3), 100);
+            Closed(Day(4), 100);
             Movements(Day(2));
             frmInventoryDaily frm = Ui.Show(new frmInventoryDaily(TestDb.Login("tpk", "F", "SGTPK", 1)));
-            for (int i = 0; i < 2; i++)
-            {
-                Ui.When<frmDailyCheck>(f => Ui.Click(f, "btnOK"));
-                Ui.Click(frm, "tbtnCheck");
-            }
+            // Day 3 alone, then days 2 and 1 in one run.
+            Ui.When<frmDailyCheck>(f => Ui.Click(f, "btnOK"));
+            Ui.Click(frm, "tbtnCheck");
+            Ui.When<frmDailyCheck>(f => { Ui.Get<DateTimePicker>(f, "dtpTo").Value = Day(1); Ui.Click(f, "btnOK"); });
+            Ui.Click(frm, "tbtnCheck");
             Assert.Equal(Day(1).Date, Ui.Get<DateTimePicker>(frm, "dtpCheckedNo").Value.Date);
             // Day 2: 100 + 14 good and 1 bad in (10 from W01, 5 returned) - 70 out; day 1 starts there.
             DataGridViewRow r = Row(Ui.Get<DataGridView>(frm, "dgvMain"), 0, "T1", 1, "SGTPK");
