@@ -347,6 +347,7 @@ namespace BrineLin
     void m_ListView_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
       if ( e.KeyCode == Keys.Return) {
+        if ( m_ListView.SelectedItems.Count > 0 ) m_ListView_Click( sender , EventArgs.Empty );
         m_ListView_DoubleClick( sender , EventArgs.Empty );
       }
     }
@@ -374,8 +375,12 @@ namespace BrineLin
     {
       if ( e.KeyCode == Keys.Return ) {
         if ( b_Dropdown ) HideDropDown();
-        else ShowDropDown();
+        else {
+          ListViewRefresh();
+          ShowDropDown();
+        }
       } else if ( e.KeyCode == Keys.Down ) {
+        ListViewRefresh();
         ShowDropDown();
         m_ListView.Focus();
       }
