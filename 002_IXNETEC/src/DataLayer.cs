@@ -409,7 +409,7 @@ namespace IXNETEC
             else if (ntType == NumberType.NO_NEGATIVE_INTEGER)
             {
                 Regex objRegOpnameNotNum = new Regex("[^0-9-]");
-                Regex objRegOpnameCorrectFormat = new Regex(@"^-[0-9]+$|^[0-9]+$");
+                Regex objRegOpnameCorrectFormat = new Regex(@"^[0-9]+$");
 
                 if (!objRegOpnameNotNum.IsMatch(strNumber) && objRegOpnameCorrectFormat.IsMatch(strNumber))
                     return true;
