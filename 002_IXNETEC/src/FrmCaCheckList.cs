@@ -379,7 +379,7 @@ namespace IXNETEC
                 vvxlRow.Font.Size = 10;
                 vvxlRow.Value2 = vvobjRowValue;
                 vvxlRow.Font.Bold = true;
-                vvxlRow.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                vvxlRow.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 vvxlRow.Borders.LineStyle = 1;
                 for (vvnRowIndex = 0; vvnRowIndex < this.dgvMain.Rows.Count; vvnRowIndex++)
                 {
