@@ -357,6 +357,21 @@ namespace IXNETEC
             else if(rbtnTarget.Checked)
             {
                 string strTargetCode = cmbTarget.SelectedValue.ToString().Trim();
+                if(strTargetCode != strSelectedCompanyCode)
+                {
+                    string strTargetType = ((DataRowView)cmbTarget.SelectedItem)["type"].ToString().Trim();
+                    string[] strBalance = subGetBalance(strTargetType,strTargetCode);
+                    strSelectedCompanyType = strTargetType;
+                    strSelectedCompanyCode = strTargetCode;
+                    strSelectedID = strBalance[4];
+                    strSelectedBalanceDate = "";
+                    if(strBalance[1] != string.Empty)
+                    {
+                        dtpFrom.Value = Convert.ToDateTime(strBalance[1]).AddDays(1);
+                        dtpTo.Value = dtpFrom.Value.AddDays(Convert.ToInt32(strBalance[0]) - 1);
+                        strSelectedBalanceDate = dtpFrom.Value.ToShortDateString();
+                    }
+                }
                 if(strSelectedBalanceDate == string.Empty)
                 {
                     subBalance(strSelectedCompanyType,strSelectedCompanyCode,"",strSelectedID);
