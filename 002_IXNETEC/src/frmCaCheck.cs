@@ -93,6 +93,9 @@ namespace IXNETEC
                 // Re-checking keeps the existing record's id so subSaveData updates that row
                 // instead of inserting a second one for the same day.
                 strCheckedID = showData.Rows[0]["checked_id"].ToString().Trim();
+                strSQL = "select top 1 * from ixnetec_ca_check where project_code= '" + EscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and checked_no<'" + strCheckDate + "' order by checked_id desc";
+                dtLastCheck = m_DataLayer.getQueryResult("", strSQL);
+                strPrevCheckedID = dtLastCheck.Rows.Count > 0 ? dtLastCheck.Rows[0]["checked_id"].ToString().Trim() : "";
             }
             else
             {
