@@ -347,17 +347,16 @@ namespace IXNETEC
                     );
                 strSourceOutDate = dtOutbound.Rows[i]["source_confirmed_date"].ToString().Trim();
                 strReturnDate = dtOutbound.Rows[i]["return_confirmed_date"].ToString().Trim();
-                // The day's counts match the stored confirmation date text exactly against
-                // strOutDate. A value that carries a time part, or is formatted differently, lists
-                // the row in the grid but adds nothing to the totals.
-                if (strSourceOutDate == strOutDate)
+                // The day's counts compare the calendar day of the stored confirmation date with
+                // strOutDate; any time part of the stored value is ignored.
+                if (strSourceOutDate != string.Empty && Convert.ToDateTime(strSourceOutDate).Date == Convert.ToDateTime(strOutDate).Date)
                 {
                     intInCount += Convert.ToInt32(dtOutbound.Rows[i]["send_qty"].ToString().Trim());
                 }
                 // A row returned on this day adds its return_qty. A row with no return date adds
                 // its send_qty to the in-transit figure. A row returned on some other day adds to
                 // neither.
-                if (strReturnDate == strOutDate)
+                if (strReturnDate != string.Empty && Convert.ToDateTime(strReturnDate).Date == Convert.ToDateTime(strOutDate).Date)
                 {
                     intReturnCount += Convert.ToInt32(dtOutbound.Rows[i]["return_qty"].ToString().Trim());
                 }
@@ -570,7 +569,7 @@ namespace IXNETEC
                 excelEee.Font.Size = 10;
                 excelEee.Value2 = objTitle;
                 excelEee.Font.Bold = true;
-                excelEee.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                excelEee.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 excelEee.Borders.LineStyle = 1;
 
                 //detail                
