@@ -705,13 +705,13 @@ namespace IXNETEC
 				foreach (DataRow dr in dtCompany.Rows)
 				{
 					// With the date filter on, each distributor contributes only its newest
-					// reconciliation in the range. With the filter off there is no order by, so
-					// which single row "top 1" returns is not fixed by this query.
+					// reconciliation in the range. With the filter off it contributes its newest
+					// reconciliation overall.
 					strSql = "select top 1  * from ixnetec_client_check ";
 					if (chkbDatetime.Checked)
 						strSql = strSql + "WHERE project_code= '" + SqlText(m_DataLayer.CurrentUser.ProjectCode) + "' and checked_no between '" + strDateFrom + "' and '" + strDateTo + "' and client_code='" + SqlText(dr["company_code"].ToString()) + "' order by checked_no desc";
 					else
-						strSql = strSql + " WHERE project_code= '" + SqlText(m_DataLayer.CurrentUser.ProjectCode) + "' and client_code='" + SqlText(dr["company_code"].ToString()) + "'";
+						strSql = strSql + " WHERE project_code= '" + SqlText(m_DataLayer.CurrentUser.ProjectCode) + "' and client_code='" + SqlText(dr["company_code"].ToString()) + "' order by checked_no desc";
 					DataTable dtResult = m_DataLayer.getQueryResult("", strSql);
 					if( dtResult.Rows.Count>0 )
 					{
