@@ -335,12 +335,16 @@ namespace IXNETEC
             strTrayType="";
             strOwnerCode = "";
 
+            DataRow[] myDataRow = dtTray.Select("tray_code='" + strTrayCode + "'");
+            if (myDataRow.Length > 0)
+            {
+                strTrayType = myDataRow[0]["tray_type"].ToString().Trim();
+            }
+
             if (cmbOwner.SelectedIndex==-1)
             {
-            DataRow[] myDataRow = dtTray.Select("tray_code='" + strTrayCode + "'");
                 if (myDataRow.Length > 0)
                 {
-                    strTrayType = myDataRow[0]["tray_type"].ToString().Trim();
                     strOwnerCode = myDataRow[0]["owner_code"].ToString().Trim();
                 }
             }
@@ -558,6 +562,7 @@ namespace IXNETEC
 					else
 					{
 						this.tcMain.SelectedIndex = 1;
+						strSelectedID = dgvMain.CurrentRow.Cells["dgvcID"].Value.ToString().Trim();
 						this.subSetValue(strSelectedID);
 						intOperateType = OperateType.MODIFY;
 						this.subSetObjectStatus(false);
