@@ -423,8 +423,9 @@ namespace IXNETEC
             int intDay = ts.Days;
 
             // TimeSpan.Days truncates toward zero. A start date less than a full day before now
-            // gives 0 and is rejected, so the start must be at least a whole day in the past.
-            if (ts1.Days >= 0)
+            // gives 0 and is rejected, so the start must be at least a whole day in the past. The
+            // end must be a day before today.
+            if (ts1.Days >= 0 || dtpTo.Value.Date >= CurrentDate.Date)
             {
                 MessageBox.Show("只能做今天以前的库存日结！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error); return;
             }
