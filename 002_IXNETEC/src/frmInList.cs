@@ -525,6 +525,18 @@ namespace IXNETEC
         #endregion
 
         #region 输出Excel
+        private string subColumnName(int intColumn)
+        {
+            string strName = "";
+            while (intColumn > 0)
+            {
+                int intMod = (intColumn - 1) % 26;
+                strName = (char)('A' + intMod) + strName;
+                intColumn = (intColumn - 1) / 26;
+            }
+            return strName;
+        }
+
         private void tbtnExport_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
@@ -579,13 +591,13 @@ namespace IXNETEC
                     }
                 }
                 string strStart = "A";
-                string strEnd = "L";
+                string strEnd = subColumnName(oRowTitle.Length);
                 // Headers go on sheet row 5, and data starts at row 6, one sheet row per grid row.
                 Range = xSheet.get_Range(strStart + intRowCount.ToString().Trim(), strEnd + intRowCount.ToString().Trim());
                 Range.Font.Size = 10;
                 Range.Value2 = oRowTitle;
                 Range.Font.Bold = true;
-                Range.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                Range.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 Range.Borders.LineStyle = 1;
                 for (int l = 0; l < dgvMain.Rows.Count; l++)
                 {
