@@ -326,7 +326,7 @@ namespace IXNETEC
             // dtpOperation
             // 
             this.dtpOperation.Anchor = System.Windows.Forms.AnchorStyles.None;
-            this.dtpOperation.CustomFormat = "yyyy年MM月dd日 hh:mm";
+            this.dtpOperation.CustomFormat = "yyyy年MM月dd日 HH:mm";
             this.dtpOperation.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpOperation.Location = new System.Drawing.Point(316, 23);
             this.dtpOperation.Name = "dtpOperation";
