@@ -2880,7 +2880,7 @@ namespace IXNETEC
 
         /// <summary>
         /// Edits a return line in NEW or MODIFY mode, like btnEdit_Click. The item array here holds
-        /// only six entries, and good and bad quantities are not written back.
+        /// eight entries, and good and bad quantities are written back.
         /// </summary>
         private void dgvMain_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -2909,7 +2909,9 @@ namespace IXNETEC
 										  dgvMain.CurrentRow.Cells["dgvcOwner"].Value.ToString().Trim(),
 										  dgvMain.CurrentRow.Cells["dgvcModel"].Value.ToString().Trim(),
 										  dgvMain.CurrentRow.Cells["dgvcQty"].Value.ToString().Trim(),
-										  dgvMain.CurrentRow.Cells["dgvcCargo"].Value.ToString().Trim()
+										  dgvMain.CurrentRow.Cells["dgvcCargo"].Value.ToString().Trim(),
+										  dgvMain.CurrentRow.Cells["dgvcGoodQty"].Value.ToString().Trim(),
+										  dgvMain.CurrentRow.Cells["dgvcBadQty"].Value.ToString().Trim()
 									  };
                     System.Data.DataTable dt = m_DataLayer.getQueryResult("", "select * from ixnetec_company_configure where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='" + subEscapeSql(strCompanyCode) + "' order by company_code");
 					frmOutTray tray = new frmOutTray(m_DataLayer, dtTray, dtCompany, dt, strItem1, BrineLin.OperateType.MODIFY);
@@ -2937,6 +2939,8 @@ namespace IXNETEC
 							dgvMain.CurrentRow.Cells["dgvcModel"].Value=tray.strItem[3];
 							dgvMain.CurrentRow.Cells["dgvcQty"].Value=tray.strItem[4];
 							dgvMain.CurrentRow.Cells["dgvcReceived"].Value=tray.strItem[4];
+							dgvMain.CurrentRow.Cells["dgvcGoodQty"].Value=tray.strItem[6];
+							dgvMain.CurrentRow.Cells["dgvcBadQty"].Value=tray.strItem[7];
 							dgvMain.CurrentRow.Cells["dgvcCargo"].Value=tray.strItem[5];
 						}
 						else
