@@ -676,7 +676,7 @@ namespace IXNETEC
                 // right in a single COM call instead of thirteen.
                 rng.Value2 = rowsValue;//单元格设置为一个数组，这样可一次性写入多个值
                 rng.Font.Bold = true;
-                rng.Rows.HorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Center;
+                rng.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 rng.Borders.LineStyle = 1; //单元格边框
                 for (int i = 0; i < this.dgvMain.Rows.Count; i++)
                 {

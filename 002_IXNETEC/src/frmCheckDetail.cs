@@ -334,7 +334,7 @@ namespace IXNETEC
                 xlRng.Font.Size = 10;
                 xlRng.Value2 = objRow1;
                 xlRng.Font.Bold = true;
-                xlRng.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                xlRng.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 xlRng.Borders.LineStyle = 1;
 
                 //操作记录

@@ -889,7 +889,7 @@ namespace IXNETEC
                 oRange.Font.Size = 10;
                 oRange.Value2 = objHeader;
                 oRange.Font.Bold = true;
-                oRange.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                oRange.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 oRange.Borders.LineStyle = 1;                
                 
                 //添加报表数据

@@ -503,7 +503,7 @@ namespace IXNETEC
                 range.Font.Size = 10;
                 range.Value2 = titlestr;
                 range.Font.Bold = true;
-                range.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                range.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 range.Borders.LineStyle = 1;
                 //--逐行写入记录
                 for (int rowIndex = 0; rowIndex < dgvMain.Rows.Count; rowIndex++)

@@ -1127,7 +1127,7 @@ namespace IXNETEC
                 range.Font.Size = 10;
                 range.Value2 = oTitle;
                 range.Font.Bold = true;
-                range.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                range.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 range.Borders.LineStyle = 1;
                 for (int m = 0; m < this.dgvMain.Rows.Count; m++)
                 {

@@ -912,7 +912,7 @@ namespace IXNETEC
                     titleHeadRange.Font.Size = 10;
                     titleHeadRange.Value2 = xlRowColumnName;
                     titleHeadRange.Font.Bold = true;
-                    titleHeadRange.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                    titleHeadRange.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                     titleHeadRange.Borders.LineStyle = 1;
 
                     for (int ii = 0; ii < dgvMain.Rows.Count; ii++)
@@ -995,7 +995,7 @@ namespace IXNETEC
                     titleHeadRange.Font.Size = 10;
                     titleHeadRange.Value2 = xlRowColumnName;
                     titleHeadRange.Font.Bold = true;
-                    titleHeadRange.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                    titleHeadRange.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                     titleHeadRange.Borders.LineStyle = 1;
                     for (int ii = 0; ii < dgvCompany.Rows.Count; ii++)
                     {

@@ -476,7 +476,7 @@ namespace IXNETEC
                 Range.Font.Size = 10;
                 Range.Value2 = oRowTitle;
                 Range.Font.Bold = true;
-                Range.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                Range.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 Range.Borders.LineStyle = 1;
                 for (int l = 0; l < dgvMain.Rows.Count; l++)
                 {

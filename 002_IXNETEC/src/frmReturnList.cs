@@ -811,7 +811,7 @@ namespace IXNETEC
                 rg.Font.Size = 10;
                 rg.Value2 = arrTitle;
                 rg.Font.Bold = true;
-                rg.Rows.HorizontalAlignment = HorizontalAlignment.Center;
+                rg.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 rg.Borders.LineStyle = 1;
 
                 for (int li2 = 0; li2 < dgvMain.Rows.Count; li2++)

@@ -690,7 +690,7 @@ namespace IXNETEC
                 // one row.
                 range.Value2 = items;
                 range.Font.Bold = true;
-                range.Rows.HorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Center;
+                range.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 range.Borders.LineStyle = (int)Excel.XlLineStyle.xlContinuous;
 
 
