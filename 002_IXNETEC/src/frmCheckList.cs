@@ -879,10 +879,8 @@ namespace IXNETEC
                 }
                 string BeginColumn, EndColumn;
                 BeginColumn = "A";
-                // The range is a fixed A to O (15 columns), wider than the arrays of visible
-                // values. The cells past the data are filled by Excel's own rules for assigning an
-                // array to a larger range.
-                EndColumn = "O";
+                // The range is A to G, one cell for each of the seven visible columns.
+                EndColumn = "G";
 
                 oRange = (Excel.Range)oSheet.get_Range(BeginColumn + i.ToString().Trim(), EndColumn + i.ToString().Trim());
 
