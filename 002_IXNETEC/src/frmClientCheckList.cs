@@ -733,6 +733,8 @@ namespace IXNETEC
 				strSql = "select top 1 * from ixnetec_client_check WHERE project_code= '" + SqlText(m_DataLayer.CurrentUser.ProjectCode) + "' and client_code='" + SqlText(strClient) + "' ";
 				if (chkbDatetime.Checked)
 					strSql = strSql+ "AND checked_no between '" + strDateFrom + "' and '" + strDateTo + "' order by checked_no desc";
+				else
+					strSql = strSql + "order by checked_no desc";
 				dtCheck = m_DataLayer.getQueryResult("", strSql);
 			}
 			subDGVRefresh();
