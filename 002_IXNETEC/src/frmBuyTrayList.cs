@@ -1124,6 +1124,7 @@ namespace IXNETEC
             }
 
             tcMain.SelectedIndex = 1;
+            strSelectedID = dgvMain.CurrentRow.Cells["dgvcID"].Value.ToString().Trim();
             subSetValue(strSelectedID);
             intOperateType = OperateType.MODIFY;
             subSetObjectStatus(false);
