@@ -3075,7 +3075,7 @@ namespace IXNETEC
             if (Convert.ToInt32(drSelected[0]["mission_status"]) == 3)
             {
                 txtReturnConfirmedBy.Text = m_DataLayer.CurrentUser.UserName;
-                txtReturnConfirmedDate.Text = DateTime.Now.ToString("yyyy年MM月dd日 hh:mm");
+                txtReturnConfirmedDate.Text = DateTime.Now.ToString("yyyy年MM月dd日 HH:mm");
             }
         }
 
@@ -3084,7 +3084,7 @@ namespace IXNETEC
             if (Convert.ToInt32(drSelected[0]["mission_status"]) == 3)
             {
                 txtReturnConfirmedBy.Text = m_DataLayer.CurrentUser.UserName;
-                txtReturnConfirmedDate.Text = DateTime.Now.ToString("yyyy年MM月dd日 hh:mm");
+                txtReturnConfirmedDate.Text = DateTime.Now.ToString("yyyy年MM月dd日 HH:mm");
             }
         }
         #endregion
