@@ -44,6 +44,7 @@ namespace IXNETEC.Tests
             DataLayer dl = new DataLayer();
             Assert.True(dl.IsValidNumber(NumberType.INTEGER, "12"));
             Assert.False(dl.IsValidNumber(NumberType.INTEGER, "12a"));
+            Assert.False(dl.IsValidNumber(NumberType.INTEGER, "-12"));
             Assert.False(dl.IsValidNumber(NumberType.PositiveInteger, "1.5"));
             Assert.False(dl.IsValidNumber(NumberType.INT, ""));
             Assert.True(dl.IsValidNumber(NumberType.DOUBLE, "3.25"));

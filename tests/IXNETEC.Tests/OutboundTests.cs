@@ -113,9 +113,15 @@ namespace IXNETEC.Tests
             {
                 Ui.When<frmOutTray>(ft => { Ui.Get<TextBox>(ft, "txtQty").Text = "9"; Ui.Click(ft, "btnOK"); });
                 Ui.Click(fr, "btnAdd");
+                // the return line edited by double-click: 2 of its 9 damaged
+                DataGridView g = Ui.Get<DataGridView>(fr, "dgvMain");
+                g.CurrentCell = g.Rows[1].Cells["dgvcQty"];
+                Ui.When<frmOutTray>(ft => { Ui.Get<TextBox>(ft, "txtBadQty").Text = "2"; Ui.Click(ft, "btnOK"); });
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(g, new object[] { new DataGridViewCellEventArgs(0, 1) });
                 Ui.Click(fr, "btnSave");
             });
             Ui.Click(list, "tbtnEdit");
+            Assert.Equal("7|2", Scalar("select concat(good_qty, '|', bad_qty) from ixnetec_out_tray where send_return='R'"));
             // the note's send line keeps its stock-count link when the lines are replaced
             Assert.Equal("S|10|1|7,R|9|0|0", Scalar("select group_concat(concat(send_return, '|', tray_qty, '|', checked_flag, '|', checked_id) order by seq_no) from ixnetec_out_tray"));
 

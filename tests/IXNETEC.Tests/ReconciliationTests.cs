@@ -41,6 +41,12 @@ namespace IXNETEC.Tests
             Ui.Click(f, "tbtnCheck");
             DataGridView g = Ui.Get<DataGridView>(f, "dgvMain");
             Assert.Equal("40 15 540 335 205 95", string.Join(" ", new[] { "dgvcThisIn", "dgvcThisReturn", "dgvcTotalIn", "dgvcTotalReturn", "dgvcThisHandling", "dgvcAvailableQty" }.Select(c => g.Rows[0].Cells[c].Value)));
+            // Another project's latest record proposes the same day again: checked again, it carries the same figures forward.
+            TestDb.Execute("insert into ixnetec_ca_check (project_code, company_code, checked_no, checked_status) values ('OTHER', 'CA56', @p0, '1')", Day(-2).ToString("yyyy-MM-dd"));
+            Ui.When<frmCaCheck>(c => Ui.Click(c, "btnOK"));
+            Ui.Click(f, "tbtnCheck");
+            TestDb.Execute("delete from ixnetec_ca_check where project_code='OTHER'");
+            Assert.Equal("540 335 205 95", string.Join(" ", new[] { "dgvcTotalIn", "dgvcTotalReturn", "dgvcThisHandling", "dgvcAvailableQty" }.Select(c => g.Rows[0].Cells[c].Value)));
 
             g.CurrentCell = g.Rows[0].Cells["dgvcCheckedNo"];
             Ui.When<frmCaCheckDetail>(d => Ui.Click(d, "tbtnConfirm"));
@@ -100,6 +106,8 @@ namespace IXNETEC.Tests
             TestDb.Execute("insert into ixnetec_balance (project_code, balance_date, company_type, company_code, storage_fee, confirmed_flag) values ('TTBSG', @p0, 'C', 'D001', 5, '1')", Day(-3));
             TestDb.Execute("insert into ixnetec_balance_detail (project_code, balance_id, tray_code, remain_qty) values ('TTBSG', (select max(balance_id) from ixnetec_balance), 'T1', 10)");
             Note("N1", "2", Day(-2), null, "S", 6);
+            TestDb.Execute("insert into ixnetec_company (project_code, company_type, company_code, company_name) values ('TTBSG', 'C', 'D002', '永安商行')");
+            TestDb.Execute("insert into ixnetec_balance (project_code, balance_date, company_type, company_code, storage_fee, confirmed_flag) values ('TTBSG', @p0, 'C', 'D002', 0, '1')", Day(-2));
             frmBalance f = Ui.Show(new frmBalance(TestDb.Login("fadmin", "F", "SGTPK", 1)));
             DataGridView g = Ui.Get<DataGridView>(f, "dgvMain");
             g.CurrentCell = g.Rows[0].Cells["dgvcName"];
@@ -113,6 +121,10 @@ namespace IXNETEC.Tests
             Ui.When<frmBalanceDetail>(d => { strShown = Ui.Get<DataGridView>(d, "dgvMain").Rows[0].Cells["dgvcRemain"].Value.ToString(); d.Close(); });
             Ui.Click(f, "tbtnView");
             Assert.Equal("16", strShown);
+            // The counterparty picked in the list is balanced, though D001's row is the current one.
+            Ui.Get<ComboBox>(f, "cmbTarget").SelectedValue = "D002";
+            Ui.Click(f, "tbtnBalance");
+            Assert.Equal(Day(-1), TestDb.Scalar("select max(balance_date) from ixnetec_balance where company_code='D002'"));
         }
 
         [Fact]

@@ -106,6 +106,11 @@ namespace IXNETEC.Tests
             Ui.Get<TextBox>(frm, "txtQty").Text = "40";
             Ui.Click(frm, "tbtnSave");
             Assert.Equal("T2|40|TTBSG|0", string.Join("|", TestDb.Query("select tray_code, purchase_qty, vendor_code, purchase_status from ixnetec_purchase_tray").Rows[0].ItemArray));
+            // Edited again right after the list is refreshed, with no row clicked.
+            Ui.Click(frm, "tbtnEdit");
+            Ui.Get<TextBox>(frm, "txtRemark").Text = "补记";
+            Ui.Click(frm, "tbtnSave");
+            Assert.Equal("T2|40|补记", string.Join("|", TestDb.Query("select tray_code, purchase_qty, purchase_remark from ixnetec_purchase_tray").Rows[0].ItemArray));
             Assert.Empty(dl.IXNETECGetCheckData("TTBSG", "0").Tables[2].Rows);
             Select(frm, 0);
             Ui.Click(frm, "tbtnConfirm");
@@ -133,7 +138,12 @@ namespace IXNETEC.Tests
             Ui.Click(frm, "tbtnEdit");
             Ui.Get<TextBox>(frm, "txtQty").Text = "4";
             Ui.Click(frm, "tbtnSave");
-            Assert.Equal("T1|4|SGTPK|0", string.Join("|", TestDb.Query("select tray_code, consume_qty, owner_code, consume_status from ixnetec_consume_tray").Rows[0].ItemArray));
+            Assert.Equal("T1|C|4|SGTPK|0", string.Join("|", TestDb.Query("select tray_code, tray_type, consume_qty, owner_code, consume_status from ixnetec_consume_tray").Rows[0].ItemArray));
+            // Edited again right after the list is refreshed, with no row clicked.
+            Ui.Click(frm, "tbtnEdit");
+            Ui.Get<TextBox>(frm, "txtRemark").Text = "补记";
+            Ui.Click(frm, "tbtnSave");
+            Assert.Equal("T1|4|补记", string.Join("|", TestDb.Query("select tray_code, consume_qty, consume_remark from ixnetec_consume_tray").Rows[0].ItemArray));
             Select(frm, 0);
             Ui.Click(frm, "tbtnConfirm");
             Assert.Equal(4, dl.IXNETECGetCheckData("TTBSG", "0").Tables[3].Rows[0]["consume_qty"]);
