@@ -3,8 +3,8 @@
 # ixnetec_test afresh, then runs the xunit console under Mono in a virtual display, in zh-CN.
 set -e
 cd "$(dirname "$0")/.."
-bash 002_IXNETEC/db/start.sh
-mariadb --protocol=socket --socket=002_IXNETEC/db/data/mysqld.sock -uroot -e \
+bash IXNETEC/db/start.sh
+mariadb --protocol=socket --socket=IXNETEC/db/data/mysqld.sock -uroot -e \
   "drop database if exists ixnetec_test; create database ixnetec_test character set utf8mb4; grant all on ixnetec_test.* to 'ixnetec'@'127.0.0.1';"
 dotnet build IXNETEC.sln -nologo -v q
 LANG=zh_CN.UTF-8 MONO_IOMAP=all xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
