@@ -596,8 +596,8 @@ namespace IXNETEC
                 myExcel.Visible = true;
                 Excel.Workbooks WorkbooksObj = myExcel.Workbooks;
                 Excel._Workbook WorkbookObj = WorkbooksObj.Add(Excel.XlWBATemplate.xlWBATWorksheet);
-                Excel.Sheets Sheetsa = WorkbookObj.Worksheets;
-                Excel._Worksheet worksheetObj = (Excel._Worksheet)Sheetsa[1];
+                Excel.Sheets SheetsObj = WorkbookObj.Worksheets;
+                Excel._Worksheet worksheetObj = (Excel._Worksheet)SheetsObj[1];
                 Excel.Range rng1 = worksheetObj.get_Range("F2", "F2");
                 rng1.Value2 = "经销商对账列表";
                 rng1.Font.Size = 16;
@@ -666,11 +666,11 @@ namespace IXNETEC
                     }
                 }
                 #endregion
-                string strCol2 = "A";
-                string strCol1 = "M";
+                string strBeginColumn = "A";
+                string strEndColumn = "M";
                 // The header is written to the fixed span A:M, 13 cells wide, matching the 13 grid
                 // columns; hiding a column leaves rowsValue shorter than this span.
-                rng = worksheetObj.get_Range(strCol2 + currRow.ToString().Trim(), strCol1 + currRow.ToString().Trim());
+                rng = worksheetObj.get_Range(strBeginColumn + currRow.ToString().Trim(), strEndColumn + currRow.ToString().Trim());
                 rng.Font.Size = 10;
                 // Assigning an object array to a one-row range writes one element per cell left to
                 // right in a single COM call instead of thirteen.
@@ -701,7 +701,7 @@ namespace IXNETEC
                         }
                     }
                     #endregion
-                    rng = worksheetObj.get_Range(strCol2 + currRow.ToString().Trim(), strCol1 + currRow.ToString().Trim());
+                    rng = worksheetObj.get_Range(strBeginColumn + currRow.ToString().Trim(), strEndColumn + currRow.ToString().Trim());
                     rng.Font.Size = 9;
                     rng.Value2 = rowsValue1;
                     rng.Borders.LineStyle = 1; //单元格边框

@@ -534,7 +534,7 @@ namespace IXNETEC
                 range.Font.Bold = true;
                 //detail columns title
                 int intSum, intCloumns, intNum;
-                Excel.Range excelEee = null;
+                Excel.Range rowRange = null;
                 // The header goes on row 5, under the title in E2, and each data row follows on
                 // the next line.
                 intSum = 5;
@@ -564,13 +564,13 @@ namespace IXNETEC
 
                 // Columns A to M make 13 cells, which has to equal the number of visible grid
                 // columns for Value2 to fill each header and row exactly.
-                string F1 = "A", E1 = "M";
-                excelEee = worksheetT.get_Range(F1 + intSum.ToString().Trim(), E1 + intSum.ToString().Trim());
-                excelEee.Font.Size = 10;
-                excelEee.Value2 = objTitle;
-                excelEee.Font.Bold = true;
-                excelEee.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
-                excelEee.Borders.LineStyle = 1;
+                string strBeginColumn = "A", strEndColumn = "M";
+                rowRange = worksheetT.get_Range(strBeginColumn + intSum.ToString().Trim(), strEndColumn + intSum.ToString().Trim());
+                rowRange.Font.Size = 10;
+                rowRange.Value2 = objTitle;
+                rowRange.Font.Bold = true;
+                rowRange.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
+                rowRange.Borders.LineStyle = 1;
 
                 //detail                
                 for (int i = 0; i < dgvMain.Rows.Count; i++)
@@ -588,11 +588,11 @@ namespace IXNETEC
                         }
                     }
 
-                    excelEee = worksheetT.get_Range(F1 + intSum.ToString().Trim(), E1 + intSum.ToString().Trim());
-                    excelEee.Font.Size = 9;
-                    excelEee.Value2 = objContent;
-                    excelEee.Font.Bold =false;
-                    excelEee.Borders.LineStyle = 1;
+                    rowRange = worksheetT.get_Range(strBeginColumn + intSum.ToString().Trim(), strEndColumn + intSum.ToString().Trim());
+                    rowRange.Font.Size = 9;
+                    rowRange.Value2 = objContent;
+                    rowRange.Font.Bold =false;
+                    rowRange.Borders.LineStyle = 1;
                 }
             }
             this.Cursor = Cursors.Default;

@@ -497,9 +497,9 @@ namespace IXNETEC
                         j++;
                     }
                 }
-                string tester = "A";
-                string tester2 = "L";
-                range = ws.get_Range(tester + rowNum.ToString().Trim(), tester2 + rowNum.ToString().Trim());
+                string beginColumn = "A";
+                string endColumn = "L";
+                range = ws.get_Range(beginColumn + rowNum.ToString().Trim(), endColumn + rowNum.ToString().Trim());
                 range.Font.Size = 10;
                 range.Value2 = titlestr;
                 range.Font.Bold = true;
@@ -518,7 +518,7 @@ namespace IXNETEC
                             j++;
                         }
                     }
-                    range = ws.get_Range(tester + rowNum.ToString().Trim(), tester2 + rowNum.ToString().Trim());
+                    range = ws.get_Range(beginColumn + rowNum.ToString().Trim(), endColumn + rowNum.ToString().Trim());
                     range.Font.Size = 9;
                     range.Value2 = contentstr;
                     range.Font.Bold = false;

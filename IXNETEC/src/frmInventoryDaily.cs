@@ -1084,8 +1084,8 @@ namespace IXNETEC
                 Excel.Workbooks workbooks = xlApp.Workbooks;
                 Excel._Workbook workbook = workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
                 Excel.Sheets sheets = workbook.Worksheets;
-                Excel._Worksheet worksheetStudentGrade = (Excel._Worksheet)sheets[1];
-                Excel.Range range = worksheetStudentGrade.get_Range("F2", "F2");
+                Excel._Worksheet worksheet = (Excel._Worksheet)sheets[1];
+                Excel.Range range = worksheet.get_Range("F2", "F2");
                 range.Value2 = "库存日结表";
                 range.Font.Size = 16; //字号
                 range.Font.Bold = true;
@@ -1117,13 +1117,13 @@ namespace IXNETEC
                     }
                 }
 
-                string strCloumnName = "A";
+                string strBeginColumn = "A";
                 // The row range is fixed at columns A through M, 13 cells. With the three
                 // designer-hidden columns out of the 16, there are 13 visible columns, so this
                 // matches the arrays as long as column visibility stays as designed.
-                string strCloumnName2 = "M";
+                string strEndColumn = "M";
 
-                range = worksheetStudentGrade.get_Range(strCloumnName + iTitleRow.ToString().Trim(), strCloumnName2 + iTitleRow.ToString().Trim());
+                range = worksheet.get_Range(strBeginColumn + iTitleRow.ToString().Trim(), strEndColumn + iTitleRow.ToString().Trim());
                 range.Font.Size = 10;
                 range.Value2 = oTitle;
                 range.Font.Bold = true;
@@ -1145,7 +1145,7 @@ namespace IXNETEC
                             iDatabigRow++;
                         }
                     }
-                    range = worksheetStudentGrade.get_Range(strCloumnName + iTitleRow.ToString().Trim(), strCloumnName2 + iTitleRow.ToString().Trim());
+                    range = worksheet.get_Range(strBeginColumn + iTitleRow.ToString().Trim(), strEndColumn + iTitleRow.ToString().Trim());
                     range.Font.Size = 9; //字号
                     range.Value2 = oData;
                     range.Font.Bold = false;

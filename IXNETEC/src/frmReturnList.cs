@@ -804,10 +804,10 @@ namespace IXNETEC
                     }
                 }
 
-                string tsColusB = "A";
-                string tsColusE = "P";
+                string tsBeginColumn = "A";
+                string tsEndColumn = "P";
 
-                rg = worksheet.get_Range(tsColusB + liRow.ToString().Trim(), tsColusE + liRow.ToString().Trim());
+                rg = worksheet.get_Range(tsBeginColumn + liRow.ToString().Trim(), tsEndColumn + liRow.ToString().Trim());
                 rg.Font.Size = 10;
                 rg.Value2 = arrTitle;
                 rg.Font.Bold = true;
@@ -827,7 +827,7 @@ namespace IXNETEC
                         }
                     }
 
-                    rg = worksheet.get_Range(tsColusB + liRow.ToString().Trim(), tsColusE + liRow.ToString().Trim());
+                    rg = worksheet.get_Range(tsBeginColumn + liRow.ToString().Trim(), tsEndColumn + liRow.ToString().Trim());
                     rg.Font.Size = 9;
                     rg.Value2 = arrContent;
                     rg.Font.Bold = false;
