@@ -17,7 +17,7 @@ namespace IXNETEC
         /// <summary>
         /// 畅安对帐记录
         /// </summary>
-        private DataTable dtClientDailyCheck = null;
+        private DataTable dtCaCheck = null;
         private IContainer components = null;
 
         public frmCaCheckList(DataLayer dl)
@@ -55,11 +55,11 @@ namespace IXNETEC
             int vvnIndex = 0;
             dgvMain.Rows.Clear();
             string vvtmpDateTime = "";
-            for (vvnIndex = 0; vvnIndex < dtClientDailyCheck.Rows.Count; vvnIndex++)
+            for (vvnIndex = 0; vvnIndex < dtCaCheck.Rows.Count; vvnIndex++)
             {
                 // An empty confirmed_date means the period is unconfirmed, so the cell is left
                 // blank instead of being parsed.
-                vvtmpDateTime = dtClientDailyCheck.Rows[vvnIndex]["confirmed_date"].ToString().Trim();
+                vvtmpDateTime = dtCaCheck.Rows[vvnIndex]["confirmed_date"].ToString().Trim();
                 if (vvtmpDateTime != string.Empty)
                 {
                     vvtmpDateTime = Convert.ToDateTime(vvtmpDateTime).ToString("yyyy年MM月dd日",
@@ -70,25 +70,25 @@ namespace IXNETEC
                 // The company name is a fixed text, and both the period column and the check date
                 // column are derived from checked_no.
                 dgvMain.Rows.Add(
-                    dtClientDailyCheck.Rows[vvnIndex]["checked_id"].ToString().Trim(),
-                    Convert.ToDateTime(dtClientDailyCheck.Rows[vvnIndex]["checked_no"].ToString().Trim()).ToString("yyyy年MM月dd日",
+                    dtCaCheck.Rows[vvnIndex]["checked_id"].ToString().Trim(),
+                    Convert.ToDateTime(dtCaCheck.Rows[vvnIndex]["checked_no"].ToString().Trim()).ToString("yyyy年MM月dd日",
                     System.Globalization.DateTimeFormatInfo.InvariantInfo),
                     "畅安物流",
-                    dtClientDailyCheck.Rows[vvnIndex]["last_in_qty"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["last_return_qty"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["last_handling_qty"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["in_qty"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["return_qty"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["total_in_qty"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["total_return_qty"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["total_handling_qty"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["quota_qty"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["available_qty"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["checked_by"].ToString().Trim(),
-                    Convert.ToDateTime(dtClientDailyCheck.Rows[vvnIndex]["checked_no"].ToString().Trim()).ToString("yyyy年MM月dd日",
+                    dtCaCheck.Rows[vvnIndex]["last_in_qty"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["last_return_qty"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["last_handling_qty"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["in_qty"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["return_qty"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["total_in_qty"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["total_return_qty"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["total_handling_qty"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["quota_qty"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["available_qty"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["checked_by"].ToString().Trim(),
+                    Convert.ToDateTime(dtCaCheck.Rows[vvnIndex]["checked_no"].ToString().Trim()).ToString("yyyy年MM月dd日",
                     System.Globalization.DateTimeFormatInfo.InvariantInfo),
-                    dtClientDailyCheck.Rows[vvnIndex]["checked_status"].ToString().Trim(),
-                    dtClientDailyCheck.Rows[vvnIndex]["confirmed_by"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["checked_status"].ToString().Trim(),
+                    dtCaCheck.Rows[vvnIndex]["confirmed_by"].ToString().Trim(),
                     vvtmpDateTime
                     );
             }
@@ -138,8 +138,8 @@ namespace IXNETEC
             // when the dialog returns OK.
             if (m_DataLayer.CurrentUser.CompanyCode.ToUpper() == "CA56")
             {
-                frmCaCheck vvfrmClient = new frmCaCheck(m_DataLayer);
-                if (vvfrmClient.ShowDialog() == DialogResult.OK)
+                frmCaCheck vvfrmCaCheck = new frmCaCheck(m_DataLayer);
+                if (vvfrmCaCheck.ShowDialog() == DialogResult.OK)
                 {
                     tbtnSearch_Click(null, null);
                 }
@@ -257,21 +257,20 @@ namespace IXNETEC
                 // to the selected one, newest first. Element 0 is the selected period and element
                 // 1 is the one before it. If that earlier period lies outside the current date
                 // filter, or none exists, the detail form gets null as the previous period.
-                DataRow[] vvdrwClientDailyCheck = dtClientDailyCheck.Select("checked_id<=" + vvstrCurrentCheckedId, "checked_id desc");
-                if (vvdrwClientDailyCheck.Length > 0)
+                DataRow[] vvdrwCaCheck = dtCaCheck.Select("checked_id<=" + vvstrCurrentCheckedId, "checked_id desc");
+                if (vvdrwCaCheck.Length > 0)
                 {
-                    DataRow vvdrwLastClientDailyCheck;
-                    if (vvdrwClientDailyCheck.Length > 1)
+                    DataRow vvdrwPrevCaCheck;
+                    if (vvdrwCaCheck.Length > 1)
                     {
-                        vvdrwLastClientDailyCheck = vvdrwClientDailyCheck[1];
+                        vvdrwPrevCaCheck = vvdrwCaCheck[1];
                     }
                     else
                     {
-                        vvdrwLastClientDailyCheck = null;
+                        vvdrwPrevCaCheck = null;
                     }
-                    string vvstrLastCheckedId = vvdrwClientDailyCheck[0]["checked_no"].ToString().Trim();
-                    frmCaCheckDetail vvfrmClientCheckDetail = new frmCaCheckDetail(m_DataLayer, vvdrwClientDailyCheck[0]["checked_no"].ToString().Trim(), vvdrwLastClientDailyCheck, vvdrwClientDailyCheck[0], BrineLin.OperateType.DEFAULT);
-                    if (vvfrmClientCheckDetail.ShowDialog() == DialogResult.OK)
+                    frmCaCheckDetail vvfrmCaCheckDetail = new frmCaCheckDetail(m_DataLayer, vvdrwCaCheck[0]["checked_no"].ToString().Trim(), vvdrwPrevCaCheck, vvdrwCaCheck[0], BrineLin.OperateType.DEFAULT);
+                    if (vvfrmCaCheckDetail.ShowDialog() == DialogResult.OK)
                     {
                         tbtnSearch_Click(null, null);
                     }
@@ -311,7 +310,7 @@ namespace IXNETEC
             }
             // The whole result replaces the cached table. Other actions, such as view, read this
             // table, so it always reflects the last search.
-            dtClientDailyCheck = m_DataLayer.getQueryResult("Company", vvstrSQL);
+            dtCaCheck = m_DataLayer.getQueryResult("Company", vvstrSQL);
             subDGVRefresh();
         }
 
