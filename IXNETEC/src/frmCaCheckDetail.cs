@@ -431,20 +431,20 @@ namespace IXNETEC
             int intLastTotalIn = Convert.ToInt32(txtLastTotalIn.Text.Trim());
             int intLastTotalReturn = Convert.ToInt32(txtLastTotalReturn.Text.Trim());
             int intLastTotalHandling = Convert.ToInt32(txtLastTotalHandling.Text.Trim());
-            int decIn = Convert.ToInt32(txtIn.Text.Trim());
-            int decReturn = Convert.ToInt32(txtReturn.Text.Trim());
-            int decHandling = Convert.ToInt32(txtHandling.Text.Trim());
+            int intIn = Convert.ToInt32(txtIn.Text.Trim());
+            int intReturn = Convert.ToInt32(txtReturn.Text.Trim());
+            int intHandling = Convert.ToInt32(txtHandling.Text.Trim());
 
-            int decTotalIn = intLastTotalIn + decIn;
-            int decTotalReturn = intLastTotalReturn + decReturn;
-            int decTotalHandling = intLastTotalHandling + decHandling;
+            int intTotalIn = intLastTotalIn + intIn;
+            int intTotalReturn = intLastTotalReturn + intReturn;
+            int intTotalHandling = intLastTotalHandling + intHandling;
 
             int intQuotaQty = Convert.ToInt32(txtQuotaQty.Text.Trim());
-            int intAvailableQty = intQuotaQty - decTotalHandling;
+            int intAvailableQty = intQuotaQty - intTotalHandling;
 
             string strSql = "insert into ixnetec_ca_check(project_code,company_code,checked_no,quota_qty,available_qty,total_in_qty,total_return_qty,total_handling_qty,in_qty,return_qty,handling_qty,checked_by,checked_date) ";
             strSql += " values ('" + strSqlText(m_DataLayer.CurrentUser.ProjectCode) +"','CA56','" + strSqlText(strOutDate) + "'," + intQuotaQty.ToString() + "," + intAvailableQty + ","
-                       + decTotalIn.ToString() + "," + decTotalReturn.ToString() + "," + decTotalHandling.ToString() + "," + decIn.ToString() + "," + decReturn.ToString() + "," + decHandling.ToString() + ",'"
+                       + intTotalIn.ToString() + "," + intTotalReturn.ToString() + "," + intTotalHandling.ToString() + "," + intIn.ToString() + "," + intReturn.ToString() + "," + intHandling.ToString() + ",'"
                        + strSqlText(m_DataLayer.CurrentUser.UserName) + "','" + DateTime.Now.ToShortDateString() + "')";
 
             // Only a negative result from subExecuteSQL counts as failure, so a result of 0 is
@@ -479,10 +479,10 @@ namespace IXNETEC
                     {
                         if (MessageBox.Show("对" + drThisCheck["checked_no"].ToString().Trim() + "对帐进行确认吗？", "对帐确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                         {
-                            string strRest = "update ixnetec_ca_check set checked_status='1',confirmed_by='"
+                            string strSql = "update ixnetec_ca_check set checked_status='1',confirmed_by='"
                                              + strSqlText(m_DataLayer.CurrentUser.UserName) + "',confirmed_date='"+m_DataLayer.getSystemDatetime()+"' where project_code= '"
                                              + strSqlText(m_DataLayer.CurrentUser.ProjectCode) + "' and checked_id=" + drThisCheck["checked_id"].ToString().Trim() ;
-                            if (m_DataLayer.subExecuteSQL("", strRest) >= 0)
+                            if (m_DataLayer.subExecuteSQL("", strSql) >= 0)
                             {
                                 // DialogResult is set only when the update succeeds, which closes
                                 // the modal form with OK.

@@ -56,22 +56,22 @@ namespace IXNETEC
             txtCompanyName.Text = m_DataLayer.CurrentUser.CompanyName;
     
             //显示最近一次的盘点期号
-            string strCheckedDate = "";
+            string strPrevCheckedNo = "";
             if (dtCheck.Rows.Count > 0)
             {
-                strCheckedDate = dtCheck.Rows[0]["checked_no"].ToString();
+                strPrevCheckedNo = dtCheck.Rows[0]["checked_no"].ToString();
             }
-            txtPrevCheckedNo.Text = strCheckedDate;
+            txtPrevCheckedNo.Text = strPrevCheckedNo;
 
             //显示本次盘点期号
-            if (strCheckedDate == string.Empty)
+            if (strPrevCheckedNo == string.Empty)
                 txtNextCheckedNo.Text = System.Convert.ToDateTime(m_DataLayer.getSystemDatetime()).AddMonths(-1).ToString("yyyyMM",
                     System.Globalization.DateTimeFormatInfo.InvariantInfo);
             else
             {
                 // The period number is taken to be yyyyMM. Fewer than six characters, or digits
                 // that are not a valid month, throw here when the form loads.
-                DateTime tmpDate=System.Convert.ToDateTime(strCheckedDate.Substring(0, 4) + "-" + strCheckedDate.Substring(4, 2)+"-01");
+                DateTime tmpDate=System.Convert.ToDateTime(strPrevCheckedNo.Substring(0, 4) + "-" + strPrevCheckedNo.Substring(4, 2)+"-01");
                 // The next period is the month after the latest one. Example: 202312 becomes
                 // 202401.
                 tmpDate = tmpDate.AddMonths(1);
@@ -84,15 +84,15 @@ namespace IXNETEC
         private void subDGVRefresh()
         {
             dgvList.Rows.Clear();
-            string strOwnerCodeName, strOwnerCodeNamePrivous = "";
+            string strCheckedID, strPrevCheckedID = "";
 
 
             for (int i = 0; i < dtCheck.Rows.Count; i++)
             {
                 // Rows that share a checked_id are shown only once. This collapses only duplicates
                 // that sit next to each other, which the checked_id sort guarantees.
-                strOwnerCodeName = dtCheck.Rows[i]["checked_id"].ToString().Trim();
-                if (strOwnerCodeName != strOwnerCodeNamePrivous)
+                strCheckedID = dtCheck.Rows[i]["checked_id"].ToString().Trim();
+                if (strCheckedID != strPrevCheckedID)
                 {
                     this.dgvList.Rows.Add(
                         dtCheck.Rows[i]["checked_id"].ToString().Trim(),
@@ -105,7 +105,7 @@ namespace IXNETEC
                          dtCheck.Rows[i]["confirmed_flag"].ToString().Trim() == "1" ? System.Convert.ToDateTime(dtCheck.Rows[i]["confirmed_date"].ToString().Trim()).ToString("yyyy年MM月dd日 HH:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo) : ""
                         );
 
-                    strOwnerCodeNamePrivous = strOwnerCodeName;
+                    strPrevCheckedID = strCheckedID;
                 }
             }
         }
