@@ -260,13 +260,13 @@ namespace IXNETEC
                 else//物流企业
                 {
                     companyCode = dr["company_code"].ToString();
-                    string sql1 = "2010-01-01 00:00:00";
-                    string sql2 = System.DateTime.Now.ToShortDateString() + " 23:59:59";
+                    string historyFrom = "2010-01-01 00:00:00";
+                    string historyTo = System.DateTime.Now.ToShortDateString() + " 23:59:59";
                     if ((m_DataLayer.CurrentUser.CompanyType == "W")
                     || (m_DataLayer.CurrentUser.CompanyType == "F")
                     || (m_DataLayer.CurrentUser.CompanyType == "P"))
                     {
-                        sql1 = "2010-10-29 00:00:00";
+                        historyFrom = "2010-10-29 00:00:00";
                     }
                     if ((companyCode == "CA56") || (searchCompany == "CA56"))//如果为该物流公司，则只可能当前企业与该物流公司有出入库关系
                     {
@@ -310,10 +310,10 @@ namespace IXNETEC
                                 toFromNum = "select sum(send_qty) from ixnetec_out where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and (return_code='" + rType + "') and target_Type='C' and mission_status>'2' and transport_type<>'5'  and (return_confirmed_date between '" + fromDate + "' and '" + toDate + "')";
                                 fromTo = "select sum(send_qty) " +
                                     "from ixnetec_out " +
-                                    "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and (source_code='" + sType + "') and target_Type='C' and mission_status>'0' and transport_type<>'5' and (inputted_date between '" + sql1 + "' and '" + sql2 + "')";
+                                    "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and (source_code='" + sType + "') and target_Type='C' and mission_status>'0' and transport_type<>'5' and (inputted_date between '" + historyFrom + "' and '" + historyTo + "')";
                                 toFrom = "select sum(return_qty) " +
                                     "from ixnetec_out " +
-                                    "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and (return_code='" + rType + "') and target_Type='C' and mission_status>'2' and transport_type<>'5' and (inputted_date between '" + sql1 + "' and '" + sql2 + "')";
+                                    "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and (return_code='" + rType + "') and target_Type='C' and mission_status>'2' and transport_type<>'5' and (inputted_date between '" + historyFrom + "' and '" + historyTo + "')";
                             }
                             else
                             {
@@ -321,10 +321,10 @@ namespace IXNETEC
                                 toFromNum = "select sum(send_qty) from ixnetec_out where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and return_code='" + searchCompany + "' and target_Type='C' and mission_status>'2' and transport_type<>'5'  and (return_confirmed_date between '" + fromDate + "' and '" + toDate + "')";
                                 fromTo = "select sum(send_qty) " +
                                    "from ixnetec_out " +
-                                   "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + searchCompany + "' and target_Type='C' and mission_status>'0' and transport_type<>'5' and (inputted_date between '" + sql1 + "' and '" + sql2 + "')";
+                                   "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + searchCompany + "' and target_Type='C' and mission_status>'0' and transport_type<>'5' and (inputted_date between '" + historyFrom + "' and '" + historyTo + "')";
                                 toFrom = "select sum(return_qty) " +
                                    "from ixnetec_out " +
-                                   "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and return_code='" + searchCompany + "' and target_Type='C' and mission_status>'2' and transport_type<>'5' and (inputted_date between '" + sql1 + "' and '" + sql2 + "')";
+                                   "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and return_code='" + searchCompany + "' and target_Type='C' and mission_status>'2' and transport_type<>'5' and (inputted_date between '" + historyFrom + "' and '" + historyTo + "')";
                             }
 
                         }
@@ -334,48 +334,48 @@ namespace IXNETEC
                             toFromNum = "select sum(send_qty) from ixnetec_out where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + companyCode + "' and target_Type='C' and mission_status>'1' and transport_type<>'5'  and (source_confirmed_date between '" + fromDate + "' and '" + toDate + "')";
                             fromTo = "select sum(return_qty) " +
                                 "from ixnetec_out " +
-                                "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and return_code='" + companyCode + "' and target_Type='C' and mission_status>'2' and transport_type<>'5' and (inputted_date between '" + sql1 + "' and '" + sql2 + "')";
+                                "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and return_code='" + companyCode + "' and target_Type='C' and mission_status>'2' and transport_type<>'5' and (inputted_date between '" + historyFrom + "' and '" + historyTo + "')";
                             toFrom = "select sum(send_qty)  " +
                                 "from ixnetec_out " +
-                                "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + companyCode + "' and target_Type='C' and mission_status>'1' and transport_type<>'5' and (inputted_date between '" + sql1 + "' and '" + sql2 + "')";
+                                "where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + companyCode + "' and target_Type='C' and mission_status>'1' and transport_type<>'5' and (inputted_date between '" + historyFrom + "' and '" + historyTo + "')";
 
                         }
 
-                        DataTable ds = m_DataLayer.getQueryResult("", fromToNum);//发出
-                        DataTable ds1 = m_DataLayer.getQueryResult("", toFromNum);//收到
-                        DataTable dsNum = m_DataLayer.getQueryResult("", fromTo);//发出
-                        DataTable ds1Num = m_DataLayer.getQueryResult("", toFrom);//收到
+                        DataTable dtTodaySend = m_DataLayer.getQueryResult("", fromToNum);//发出
+                        DataTable dtTodayReceive = m_DataLayer.getQueryResult("", toFromNum);//收到
+                        DataTable dtTotalSend = m_DataLayer.getQueryResult("", fromTo);//发出
+                        DataTable dtTotalReceive = m_DataLayer.getQueryResult("", toFrom);//收到
                         int sendOut = 0;
                         int receiveIn = 0;
                         int send = 0;
                         int receive = 0;
                         int sr = 0;
-                        if (ds.Rows.Count > 0)
+                        if (dtTodaySend.Rows.Count > 0)
                         {
-                            if (ds.Rows[0][0] != System.DBNull.Value)
+                            if (dtTodaySend.Rows[0][0] != System.DBNull.Value)
                             {
-                                sendOut = System.Convert.ToInt32(ds.Rows[0][0]);
+                                sendOut = System.Convert.ToInt32(dtTodaySend.Rows[0][0]);
                             }
                         }
-                        if (ds1.Rows.Count > 0)
+                        if (dtTodayReceive.Rows.Count > 0)
                         {
-                            if (ds1.Rows[0][0] != System.DBNull.Value)
+                            if (dtTodayReceive.Rows[0][0] != System.DBNull.Value)
                             {
-                                receiveIn += System.Convert.ToInt32(ds1.Rows[0][0]);
+                                receiveIn += System.Convert.ToInt32(dtTodayReceive.Rows[0][0]);
                             }
                         }
-                        if (dsNum.Rows.Count > 0)
+                        if (dtTotalSend.Rows.Count > 0)
                         {
-                            if (dsNum.Rows[0][0] != System.DBNull.Value)
+                            if (dtTotalSend.Rows[0][0] != System.DBNull.Value)
                             {
-                                send = System.Convert.ToInt32(dsNum.Rows[0][0]);
+                                send = System.Convert.ToInt32(dtTotalSend.Rows[0][0]);
                             }
                         }
-                        if (ds1Num.Rows.Count > 0)
+                        if (dtTotalReceive.Rows.Count > 0)
                         {
-                            if (ds1Num.Rows[0][0] != System.DBNull.Value)
+                            if (dtTotalReceive.Rows[0][0] != System.DBNull.Value)
                             {
-                                receive += System.Convert.ToInt32(ds1Num.Rows[0][0]);
+                                receive += System.Convert.ToInt32(dtTotalReceive.Rows[0][0]);
                             }
                         }
                         sr = send - receive;
@@ -440,9 +440,9 @@ namespace IXNETEC
                                 m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + companyCode + "' and (target_code='" + rType + "')  and mission_status>'1' and transport_type<>'5' and (source_confirmed_date between '" + fromDate + "' and '" + toDate + "')";
 
                             fromTo1 = "select sum(send_qty) from ixnetec_out where project_code= '" +
-                            m_DataLayer.CurrentUser.ProjectCode + "' and (source_code='" + sType + "') and target_code='" + companyCode + "' and mission_status>'0' and transport_type<>'5' and (inputted_date between '" + sql1 + "' and '" + sql2 + "')";
+                            m_DataLayer.CurrentUser.ProjectCode + "' and (source_code='" + sType + "') and target_code='" + companyCode + "' and mission_status>'0' and transport_type<>'5' and (inputted_date between '" + historyFrom + "' and '" + historyTo + "')";
                             toFrom1 = "select sum(send_qty) from ixnetec_out where project_code= '" +
-                                m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + companyCode + "' and (target_code='" + rType + "')  and mission_status>'1' and transport_type<>'5' and (inputted_date between '" + sql1 + "' and '" + sql2 + "')";
+                                m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + companyCode + "' and (target_code='" + rType + "')  and mission_status>'1' and transport_type<>'5' and (inputted_date between '" + historyFrom + "' and '" + historyTo + "')";
 
                         }
                         else
@@ -453,9 +453,9 @@ namespace IXNETEC
                                 m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + companyCode + "' and target_code='" + searchCompany + "'  and mission_status>'1' and transport_type<>'5' and (source_confirmed_date between '" + fromDate + "' and '" + toDate + "')";
 
                             fromTo1 = "select sum(send_qty) from ixnetec_out where project_code= '" +
-                            m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + searchCompany + "' and target_code='" + companyCode + "' and mission_status>'0' and transport_type<>'5' and (inputted_date between '" + sql1 + "' and '" + sql2 + "')";
+                            m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + searchCompany + "' and target_code='" + companyCode + "' and mission_status>'0' and transport_type<>'5' and (inputted_date between '" + historyFrom + "' and '" + historyTo + "')";
                             toFrom1 = "select sum(send_qty) from ixnetec_out where project_code= '" +
-                                m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + companyCode + "' and target_code='" + searchCompany + "'  and mission_status>'1' and transport_type<>'5' and (inputted_date between '" + sql1 + "' and '" + sql2 + "')";
+                                m_DataLayer.CurrentUser.ProjectCode + "' and source_code='" + companyCode + "' and target_code='" + searchCompany + "'  and mission_status>'1' and transport_type<>'5' and (inputted_date between '" + historyFrom + "' and '" + historyTo + "')";
 
                         }
 
@@ -549,23 +549,23 @@ namespace IXNETEC
             }
 
             //取得上次日结的结果
-            string filter = string.Empty;
+            string sql = string.Empty;
             if (m_DataLayer.CurrentUser.CompanyCode != "SGBZB")
             {
-                filter = "select * from ixnetec_inventory_daily_report where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and company_code='" + companyCode+"' AND  checked_no='" + areCheckedNo + "'  order by tray_code,company_type,company_code";
+                sql = "select * from ixnetec_inventory_daily_report where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and company_code='" + companyCode+"' AND  checked_no='" + areCheckedNo + "'  order by tray_code,company_type,company_code";
             }
             else
             {
                 if ((cmbCompany.SelectedIndex != -1) && (cmbCompany.SelectedIndex != 0))
                 {
-                    filter = "select * from ixnetec_inventory_daily_report where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and company_code='" + cmbCompany.SelectedValue.ToString().Trim() + "' AND  checked_no='" + areCheckedNo + "'  order by tray_code,company_type,company_code";
+                    sql = "select * from ixnetec_inventory_daily_report where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and company_code='" + cmbCompany.SelectedValue.ToString().Trim() + "' AND  checked_no='" + areCheckedNo + "'  order by tray_code,company_type,company_code";
                 }
                 else
                 {
-                    filter = "select * from ixnetec_inventory_daily_report where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and company_type='P' AND  checked_no='" + areCheckedNo + "'  order by tray_code,company_type,company_code"; 
+                    sql = "select * from ixnetec_inventory_daily_report where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and company_type='P' AND  checked_no='" + areCheckedNo + "'  order by tray_code,company_type,company_code"; 
                 }
             }
-            DataTable dtLast = m_DataLayer.getQueryResult("", filter);
+            DataTable dtLast = m_DataLayer.getQueryResult("", sql);
 
             //根据上次日结结果计算当前库存
             //根据最近一次日结时间到今天到目前为止的入库情况得到今天的入库情况
@@ -578,33 +578,33 @@ namespace IXNETEC
             beginDate = Convert.ToDateTime(m_DataLayer.getSystemDatetime());
             string toDate = beginDate.ToString("yyyy-MM-dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
             toDate += " 23:59:59";
-            filter = "select ";
-            filter += "main.out_id,";//	订单系统编号
-            filter += "main.source_type,";//发货方类型，	A 承运商 T运输企业 C客户 P厂家 W 物流
-            filter += "main.source_code,";//	发货方编号，
-            filter += "main.target_type,";//	收货方类型，	A 承运商 T运输企业 C客户 P厂家 W 物流
-            filter += "main.target_code,";//	收货方编号
-            filter += "main.transport_type,";//	运输形式，1 直达 2中转 3 中转在库 4 月台中转 5 返单
-            filter += "main.mission_status,";//	订单状态，	得到所有已经完成配货准备发运的
-            filter += "main.source_confirmed_date,";//	发出时间
-            filter += "main.target_confirmed_date,";//	收货时间
-            filter += "main.send_qty,";//	订单数量
-            filter += "main.return_qty,";//	回单数量
-            filter += "main.return_code,";//	回单确认单位，
-            filter += "main.return_type,";//	回单确认类型单位，
-            filter += "main.return_confirmed_date,";//	回单确认时间
-            filter += "tray.tray_code,";//	订单对应卡板编号，
-            filter += "tray.send_return,";//	发出回单标志	S 已发出，R 已接收
-            filter += "tray.tray_qty,";//	卡板总数,
-            filter += "tray.received_qty,";//	货物数量，
-            filter += "tray.good_qty,";//	发货时说明良品数量
-            filter += "tray.bad_qty";
-            filter += " FROM ixnetec_out main RIGHT OUTER JOIN ixnetec_out_tray tray ON main.project_code=tray.project_code AND main.out_id = tray.out_id ";
-            filter = filter + " WHERE main.project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and mission_status>'0' and transport_type<>'5' ";
+            sql = "select ";
+            sql += "main.out_id,";//	订单系统编号
+            sql += "main.source_type,";//发货方类型，	A 承运商 T运输企业 C客户 P厂家 W 物流
+            sql += "main.source_code,";//	发货方编号，
+            sql += "main.target_type,";//	收货方类型，	A 承运商 T运输企业 C客户 P厂家 W 物流
+            sql += "main.target_code,";//	收货方编号
+            sql += "main.transport_type,";//	运输形式，1 直达 2中转 3 中转在库 4 月台中转 5 返单
+            sql += "main.mission_status,";//	订单状态，	得到所有已经完成配货准备发运的
+            sql += "main.source_confirmed_date,";//	发出时间
+            sql += "main.target_confirmed_date,";//	收货时间
+            sql += "main.send_qty,";//	订单数量
+            sql += "main.return_qty,";//	回单数量
+            sql += "main.return_code,";//	回单确认单位，
+            sql += "main.return_type,";//	回单确认类型单位，
+            sql += "main.return_confirmed_date,";//	回单确认时间
+            sql += "tray.tray_code,";//	订单对应卡板编号，
+            sql += "tray.send_return,";//	发出回单标志	S 已发出，R 已接收
+            sql += "tray.tray_qty,";//	卡板总数,
+            sql += "tray.received_qty,";//	货物数量，
+            sql += "tray.good_qty,";//	发货时说明良品数量
+            sql += "tray.bad_qty";
+            sql += " FROM ixnetec_out main RIGHT OUTER JOIN ixnetec_out_tray tray ON main.project_code=tray.project_code AND main.out_id = tray.out_id ";
+            sql = sql + " WHERE main.project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and mission_status>'0' and transport_type<>'5' ";
 
             if (m_DataLayer.CurrentUser.CompanyCode == "CA56")
             {
-                filter += " AND target_type='C'";
+                sql += " AND target_type='C'";
             }
             else
             {
@@ -661,21 +661,21 @@ namespace IXNETEC
                         target = cmbCompany.SelectedValue.ToString();
                         returns = cmbCompany.SelectedValue.ToString();
                     }
-                    filter += " AND ((source_code= '" + source + "') or (target_code= '" + target + "') or (return_code= '" + returns + "')) ";
+                    sql += " AND ((source_code= '" + source + "') or (target_code= '" + target + "') or (return_code= '" + returns + "')) ";
                 }
                 else
                 {
-                    filter += "" +
+                    sql += "" +
                         " AND (source_code= '" + companyCode + "' or target_code= '" + companyCode + "' or return_code= '" + companyCode + "') ";
                 }
             }
 
 
-            filter += " AND (inputted_date between '" +
+            sql += " AND (inputted_date between '" +
 
                 fromDate + "' and  '" + toDate + "')";
-            filter += " ORDER BY main.out_id,seq_no";
-            DataTable dtIn = m_DataLayer.getQueryResult("", filter);
+            sql += " ORDER BY main.out_id,seq_no";
+            DataTable dtIn = m_DataLayer.getQueryResult("", sql);
 
             int sumOutTotal = 0;
             int sumOutGood = 0;
