@@ -494,11 +494,11 @@ namespace IXNETEC
             // list and leaves this dealer without a new period.
             if (dtClientReturnUnConfirm.Rows.Count > 0)
             {
-                DialogResult dr;
+                DialogResult dlgResult;
                 // The dealer name is read from the first shipment row. That row exists because
                 // this branch needs at least one row.
-                dr = MessageBox.Show(dtClientReturn.Rows[0]["target_name"].ToString() + ":该时间段有单未返回，数据可能不正确,是否继续对账?", "操作提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (dr != DialogResult.Yes)
+                dlgResult = MessageBox.Show(dtClientReturn.Rows[0]["target_name"].ToString() + ":该时间段有单未返回，数据可能不正确,是否继续对账?", "操作提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (dlgResult != DialogResult.Yes)
                 {
                     frmNotReturnList f = new frmNotReturnList(dtClientReturnUnConfirm);
                     f.ShowDialog();

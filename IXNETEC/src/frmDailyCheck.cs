@@ -254,28 +254,28 @@ namespace IXNETEC
                     }
                     else
                     {
-                        DataRow[] draTray = dttOut.Select("source_code='TTBSG' and tray_code='" + strTrayCode + "' and target_code='" + strCompanyCode + "'");
+                        DataRow[] draFromTTBSG = dttOut.Select("source_code='TTBSG' and tray_code='" + strTrayCode + "' and target_code='" + strCompanyCode + "'");
                         DataRow[] draIn = dttOut.Select("source_code<>'TTBSG' and tray_code='" + strTrayCode + "' and target_code='" + strCompanyCode + "' and (target_confirmed_date >= '" + strYesterday + "' and target_confirmed_date<='" + strToday + "')");
                         // A partner sending pallets onward, confirmed at the source within the
                         // day, counts as that partner's outbound.
-                        DataRow[] draInRT = dttOut.Select("source_code<>'TTBSG' and tray_code='" + strTrayCode + "' and source_code='" + strCompanyCode + "' and (source_confirmed_date >= '" + strYesterday + "' and source_confirmed_date<='" + strToday + "')");
+                        DataRow[] draOutSend = dttOut.Select("source_code<>'TTBSG' and tray_code='" + strTrayCode + "' and source_code='" + strCompanyCode + "' and (source_confirmed_date >= '" + strYesterday + "' and source_confirmed_date<='" + strToday + "')");
                         // Returns credited back to this partner, confirmed within the day, count
                         // as inbound. The partner is matched on return_code, not on source or
                         // target.
-                        DataRow[] draRTOut = dttReturn.Select("source_code<>'TTBSG' and tray_code='" + strTrayCode + "' and return_code='" + strCompanyCode + "' and send_return='R' and (return_confirmed_date >= '" + strYesterday + "' and return_confirmed_date<='" + strToday + "')", "out_id,seq_no");
+                        DataRow[] draInReturn = dttReturn.Select("source_code<>'TTBSG' and tray_code='" + strTrayCode + "' and return_code='" + strCompanyCode + "' and send_return='R' and (return_confirmed_date >= '" + strYesterday + "' and return_confirmed_date<='" + strToday + "')", "out_id,seq_no");
                         DataRow[] draOut = dttReturn.Select("source_code<>'TTBSG' and tray_code='" + strTrayCode + "' and source_code='" + strCompanyCode + "' and send_return='S' and (source_confirmed_date >= '" + strYesterday + "' and source_confirmed_date<='" + strToday + "')");
 
                         // When any movement comes from TTBSG for this pair, only those rows count
                         // as inbound. The other four inbound and outbound sets are then skipped
                         // entirely for the day.
-                        if (draTray.Length > 0)
+                        if (draFromTTBSG.Length > 0)
                         {
                             //货主 入库
-                            for (int k = 0; k < draTray.Length; k++)
+                            for (int k = 0; k < draFromTTBSG.Length; k++)
                             {
-                                intTodayInQty = intTodayInQty + Convert.ToInt32(draTray[k]["received_qty"].ToString());
-                                intTodayInGoodQty = intTodayInGoodQty + Convert.ToInt32(draTray[k]["good_qty"].ToString());
-                                intTodayInBadQty = intTodayInBadQty + Convert.ToInt32(draTray[k]["bad_qty"].ToString());
+                                intTodayInQty = intTodayInQty + Convert.ToInt32(draFromTTBSG[k]["received_qty"].ToString());
+                                intTodayInGoodQty = intTodayInGoodQty + Convert.ToInt32(draFromTTBSG[k]["good_qty"].ToString());
+                                intTodayInBadQty = intTodayInBadQty + Convert.ToInt32(draFromTTBSG[k]["bad_qty"].ToString());
                             }
                         }
                         else
@@ -288,18 +288,18 @@ namespace IXNETEC
                                 intTodayInBadQty = intTodayInBadQty + Convert.ToInt32(draIn[k]["bad_qty"].ToString());
                             }
 
-                            for (int k = 0; k < draInRT.Length; k++)
+                            for (int k = 0; k < draOutSend.Length; k++)
                             {
-                                intTodayOutQty = intTodayOutQty + Convert.ToInt32(draInRT[k]["received_qty"].ToString());
-                                intTodayOutGoodQty = intTodayOutGoodQty + Convert.ToInt32(draInRT[k]["good_qty"].ToString());
-                                intTodayOutBadQty = intTodayOutBadQty + Convert.ToInt32(draInRT[k]["bad_qty"].ToString());
+                                intTodayOutQty = intTodayOutQty + Convert.ToInt32(draOutSend[k]["received_qty"].ToString());
+                                intTodayOutGoodQty = intTodayOutGoodQty + Convert.ToInt32(draOutSend[k]["good_qty"].ToString());
+                                intTodayOutBadQty = intTodayOutBadQty + Convert.ToInt32(draOutSend[k]["bad_qty"].ToString());
                             }
 
-                            for (int k = 0; k < draRTOut.Length; k++)
+                            for (int k = 0; k < draInReturn.Length; k++)
                             {
-                                intTodayInQty = intTodayInQty + Convert.ToInt32(draRTOut[k]["received_qty"].ToString());
-                                intTodayInGoodQty = intTodayInGoodQty + Convert.ToInt32(draRTOut[k]["good_qty"].ToString());
-                                intTodayInBadQty = intTodayInBadQty + Convert.ToInt32(draRTOut[k]["bad_qty"].ToString());
+                                intTodayInQty = intTodayInQty + Convert.ToInt32(draInReturn[k]["received_qty"].ToString());
+                                intTodayInGoodQty = intTodayInGoodQty + Convert.ToInt32(draInReturn[k]["good_qty"].ToString());
+                                intTodayInBadQty = intTodayInBadQty + Convert.ToInt32(draInReturn[k]["bad_qty"].ToString());
                             }
 
                             for (int k = 0; k < draOut.Length; k++)

@@ -995,29 +995,29 @@ namespace IXNETEC {
 			string strStatus = cmbStatus.SelectedValue.ToString().Trim();;
 
 			//DB查询
-			string trandata="";
+			string strSql="";
 
 			// The base clause limits results to the current project, and to rows where the user's
 			// company is either the requester or the handler. The tab split is then done in
 			// memory.
-			trandata="select * from ixnetec_adjust where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' " + 
+			strSql="select * from ixnetec_adjust where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' " + 
 				" and ((request_company_type='" + m_DataLayer.CurrentUser.CompanyType + "' and request_company_code='" + m_DataLayer.CurrentUser.CompanyCode + "')" + 
 				" or (adjust_company_type='" + m_DataLayer.CurrentUser.CompanyType + "' and adjust_company_code='" + m_DataLayer.CurrentUser.CompanyCode + "')) ";
 
 			//卡板型号
-			if (strTrayCode!=string.Empty) trandata=trandata+" AND tray_code='"+strTrayCode+"' ";
+			if (strTrayCode!=string.Empty) strSql=strSql+" AND tray_code='"+strTrayCode+"' ";
 			//调整原因
-			if (strAdjustCause!=string.Empty) trandata=trandata+" AND adjust_cause='"+strAdjustCause+"' ";
+			if (strAdjustCause!=string.Empty) strSql=strSql+" AND adjust_cause='"+strAdjustCause+"' ";
 			//相关单号
-			if (strRelatedNo!=string.Empty) trandata=trandata+" AND related_no='"+strRelatedNo.Replace("'","''")+"' ";
+			if (strRelatedNo!=string.Empty) strSql=strSql+" AND related_no='"+strRelatedNo.Replace("'","''")+"' ";
 			//调整方式
-			if (strAdjustMethod!=string.Empty) trandata=trandata+" AND adjust_method='"+strAdjustMethod+"' ";
+			if (strAdjustMethod!=string.Empty) strSql=strSql+" AND adjust_method='"+strAdjustMethod+"' ";
 			//状态
-			if (strStatus!=string.Empty) trandata=trandata+" AND adjust_status='"+strStatus+"' ";
+			if (strStatus!=string.Empty) strSql=strSql+" AND adjust_status='"+strStatus+"' ";
 			//排序
-			trandata=trandata+" ORDER BY adjust_id desc";
+			strSql=strSql+" ORDER BY adjust_id desc";
 
-			dtAdjust = m_DataLayer.getQueryResult("Adjust",trandata);
+			dtAdjust = m_DataLayer.getQueryResult("Adjust",strSql);
 
 			// DatagridView刷新
 			subDGVRefresh();
