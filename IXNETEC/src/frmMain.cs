@@ -165,16 +165,16 @@ namespace IXNETEC
         #region 用戶管理菜單函數執行
         private void mniSystem_Users_Click(object sender, EventArgs e)
         {
-            frmUsers m_Form = new frmUsers(m_DataLayer);
-            m_Form.ShowDialog();
+            frmUsers frm = new frmUsers(m_DataLayer);
+            frm.ShowDialog();
         }
         #endregion
 
         #region 更改密碼事件
         private void mniSystem_ChangePWD_Click(object sender, System.EventArgs e)
         {
-            frmChangePWD m_Form = new frmChangePWD(m_DataLayer);
-            if (m_Form.ShowDialog() == DialogResult.OK)
+            frmChangePWD frm = new frmChangePWD(m_DataLayer);
+            if (frm.ShowDialog() == DialogResult.OK)
             {
                 // A new password takes effect only after logging in again, so the user is logged
                 // off and shown the login dialog.
@@ -257,8 +257,7 @@ namespace IXNETEC
         {
             // Shared by all menu items: the item's Name is the key that subMenuEvent dispatches
             // on, so renaming a menu item in the designer changes which window it opens.
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
 
         }
         #endregion
@@ -268,39 +267,33 @@ namespace IXNETEC
         #region 菜单资料维护事件
         private void mniMaintance_Factory_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniMaintance_Client_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
 
         private void mniMaintance_Tray_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniMaintance_Configure_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniMaintance_Warehouse_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniMaintance_Depot_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
 
@@ -309,44 +302,37 @@ namespace IXNETEC
         #region 菜单卡板操作事件
         private void mniOperation_Outbound_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniOperation_In_Common_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniOperation_In_Return_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniOperation_Adjust_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniOperation_Transport_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniOperation_Finish_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniOperation_Query_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
 
         }
 
@@ -357,14 +343,12 @@ namespace IXNETEC
         #region 菜单参数设置事件
         private void mniParamater_InitInventory_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniParamater_Client_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
 
         }
         #endregion
@@ -372,59 +356,50 @@ namespace IXNETEC
         #region 菜单库存管理事件
         private void mniInventory_Query_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniInventory_CaDaily_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniInventory_ClientDaily_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
 
         }
 
         private void mniInventory_Check_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniInventory_Factory_Check_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
 
         }
 
         private void mniInventory_Adjust_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
 
         }
 
         private void mniInventory_Statistic_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniInventory_DailyCheck_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         private void mniInventory_Balance_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         #endregion
@@ -432,21 +407,18 @@ namespace IXNETEC
         #region 瓶箱操作菜单事件
         private void mniBottleBox_ReturnBottle_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
         #endregion
 
         #region 卡板采购、报损菜单事件
         private void mniOperation_Buy_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
         private void mniOperation_Consume_Click(object sender, System.EventArgs e)
         {
-            ToolStripMenuItem m_Menu = (ToolStripMenuItem)sender;
-            subMenuEvent(m_Menu.Name.ToString().Trim());
+            subMenuEvent(((ToolStripMenuItem)sender).Name.Trim());
         }
 
         #endregion
@@ -714,7 +686,7 @@ namespace IXNETEC
                 //判斷是否已經打開了要打開的窗體
                 if (this.ActiveMdiChild != null)
                 {
-                    if (this.ActiveMdiChild.Name.ToString().Trim() == frm.Name.ToString().Trim())
+                    if (this.ActiveMdiChild.Name.Trim() == frm.Name.Trim())
                     {
                         MessageBox.Show("不能同时打开多个相同的窗口！", "多个相同窗口", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
@@ -725,7 +697,7 @@ namespace IXNETEC
                 frm.Show();
                 // Only a form named "frmRealtimeInfo" opens maximized. Every other child opens at
                 // normal size.
-                if (frm.Name.ToString() == "frmRealtimeInfo")
+                if (frm.Name == "frmRealtimeInfo")
                 {
                     frm.WindowState = FormWindowState.Maximized;
                 }
