@@ -222,11 +222,7 @@ namespace IXNETEC
         /// <returns></returns>
         public int subExecuteSQLArray(string DBType, string[] QueryString)
         {
-            int res = 0;
-
-            res = objWebClient.subExecuteSQLArray(QueryString);
-
-            return res;
+            return objWebClient.subExecuteSQLArray(QueryString);
         }
 
         /// <summary>
@@ -235,9 +231,7 @@ namespace IXNETEC
         /// <returns>0=SystemServer,1=SystemName,2=SystemClient,3=SystemVersion,4=SystemWebSite,5=CompanyName,6=CompanyAddress,7=CompanyPostcode,8=CompanyTel,9=CompanyFax,10=CompanyURL</returns>
         public string[] getSystemInfo()
         {
-            string[] res = objWebClient.getSystemInfo();
-
-            return res;
+            return objWebClient.getSystemInfo();
         }
     
   
@@ -257,9 +251,7 @@ namespace IXNETEC
         /// <returns></returns>
         private DataTable getAllParameters()
         {
-            DataTable dt = objWebClient.getAllParameters();
-
-            return dt;
+            return objWebClient.getAllParameters();
         }
 
         /// <summary>
@@ -344,11 +336,7 @@ namespace IXNETEC
 
         public int subExecuteSQL(string DBType, string QueryString)
         {
-            int res = 0;
-
-            res = objWebClient.subExecuteSQL(QueryString);
-
-            return res;
+            return objWebClient.subExecuteSQL(QueryString);
         }
 
         /// <summary>
@@ -581,44 +569,37 @@ namespace IXNETEC
 
         public string IXNETECBalance(DataSet ds)
         {
-            string res = objWebClient.IXNETECBalance(ds);
-            return res;
+            return objWebClient.IXNETECBalance(ds);
         }
 
         public string IXNETECInventoryCheck(int OperateType, string KeyWord, DataSet ds)
         {
-            string res = objWebClient.IXNETECInventoryCheck(CurrentUser.ProjectCode, OperateType, KeyWord, ds);
-            return res;
+            return objWebClient.IXNETECInventoryCheck(CurrentUser.ProjectCode, OperateType, KeyWord, ds);
         }
 
         public DataSet IXNETECGetInventory(string CompanyType, string CompannyCode)
         {
-            DataSet ds = objWebClient.IXNETECGetInventory(CurrentUser.ProjectCode, CompanyType, CompannyCode);
-            return ds;
+            return objWebClient.IXNETECGetInventory(CurrentUser.ProjectCode, CompanyType, CompannyCode);
         }
 
         public DataSet IXNETECGetInOutData(string CompanyCode, string TrayCode, string CheckedID)
         {
-            DataSet ds = objWebClient.IXNETECGetInOutData(CurrentUser.ProjectCode, CompanyCode, TrayCode, CheckedID);
-            return ds;
+            return objWebClient.IXNETECGetInOutData(CurrentUser.ProjectCode, CompanyCode, TrayCode, CheckedID);
         }
 
         public string IXNETECCheck(string ProjectCode, string CheckedID, string CheckedNo, string CheckedBy, DataTable dt, int op)
         {
-            string res = objWebClient.IXNETECCheck(ProjectCode, CheckedID, CheckedNo, CheckedBy, dt, op);
-            return res;
+            return objWebClient.IXNETECCheck(ProjectCode, CheckedID, CheckedNo, CheckedBy, dt, op);
         }
 
         public DataSet IXNETECGetCheckData(string ProjectCode, string CheckedID)
         {
-            DataSet ds = objWebClient.IXNETECGetCheckData(ProjectCode, CheckedID);
-            return ds;
+            return objWebClient.IXNETECGetCheckData(ProjectCode, CheckedID);
         }
 
         public string IXNETECClientCheck(string ClientCode, string PrevCheckedID, string PrevCheckedNo, string NewCheckedID, string NewCheckedNo, DataSet CheckData)
         {
-            string res = objWebClient.IXNETECClientCheck(CurrentUser.ProjectCode, ClientCode, PrevCheckedID, PrevCheckedNo, NewCheckedID, NewCheckedNo, CheckData);
-            return res;
+            return objWebClient.IXNETECClientCheck(CurrentUser.ProjectCode, ClientCode, PrevCheckedID, PrevCheckedNo, NewCheckedID, NewCheckedNo, CheckData);
         }
 
         /// <summary>
