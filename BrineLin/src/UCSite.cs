@@ -264,13 +264,13 @@ namespace BrineLin
       m_ListView.Parent = this.TopLevelControl;
       m_ListView.BringToFront();
       b_Dropdown = true;
-      if ( DropDown != null ) DropDown( (object) this, EventArgs.Empty );
+      if ( DropDown != null ) DropDown( this, EventArgs.Empty );
       m_ListView.Focus();
     }
     void HideDropDown()
     {
       // Listeners are notified before the list is detached and hidden.
-      if ( DropDownClosed != null ) DropDownClosed( (object) this, EventArgs.Empty );
+      if ( DropDownClosed != null ) DropDownClosed( this, EventArgs.Empty );
       m_ListView.Parent = null;
       m_ListView.Visible = false;
       b_Dropdown = false;

@@ -841,10 +841,10 @@ namespace IXNETEC
 					 
 				//创建Excel工作本
 				Excel.Workbooks oBooks = oExcel.Workbooks;
-				Excel._Workbook oBook = (Excel._Workbook)(oBooks.Add( Excel.XlWBATemplate.xlWBATWorksheet ));
-				Excel.Sheets oSheets = (Excel.Sheets)oBook.Worksheets;    
+				Excel._Workbook oBook = oBooks.Add( Excel.XlWBATemplate.xlWBATWorksheet );
+				Excel.Sheets oSheets = oBook.Worksheets;    
 				Excel._Worksheet oSheet = (Excel._Worksheet)oSheets.get_Item(1);
-				Excel.Range oRange = (Excel.Range)oSheet.get_Range("H2","H2");
+				Excel.Range oRange = oSheet.get_Range("H2","H2");
 				oRange.Value2 = this.txtCompanyName.Text+"盘点列表";
 				oRange.Font.Size = 16;
                 oRange.Font.Bold = true;
@@ -882,7 +882,7 @@ namespace IXNETEC
                 // The range is A to G, one cell for each of the seven visible columns.
                 EndColumn = "G";
 
-                oRange = (Excel.Range)oSheet.get_Range(BeginColumn + i.ToString().Trim(), EndColumn + i.ToString().Trim());
+                oRange = oSheet.get_Range(BeginColumn + i.ToString().Trim(), EndColumn + i.ToString().Trim());
 
                 oRange.Font.Size = 10;
                 oRange.Value2 = objHeader;
@@ -906,7 +906,7 @@ namespace IXNETEC
                         }
                     }
 
-                    oRange = (Excel.Range)oSheet.get_Range(BeginColumn + i.ToString().Trim(), EndColumn + i.ToString().Trim());
+                    oRange = oSheet.get_Range(BeginColumn + i.ToString().Trim(), EndColumn + i.ToString().Trim());
                     oRange.Font.Size = 9;
                     oRange.Value2 = objRow;
                     oRange.Font.Bold = false;

@@ -630,9 +630,9 @@ namespace IXNETEC
                 // it open when the export ends.
                 appExcel.Visible = true;//excel为可见的
 
-                Excel.Workbooks books = (Excel.Workbooks)appExcel.Workbooks; //新建Excel
-                Excel._Workbook book = (Excel._Workbook)books.Add(Excel.XlWBATemplate.xlWBATWorksheet);  //添加sheet
-                Excel.Sheets sheets = (Excel.Sheets)book.Worksheets; //找到该sheet
+                Excel.Workbooks books = appExcel.Workbooks; //新建Excel
+                Excel._Workbook book = books.Add(Excel.XlWBATemplate.xlWBATWorksheet);  //添加sheet
+                Excel.Sheets sheets = book.Worksheets; //找到该sheet
 
                 Excel._Worksheet sheet = (Excel._Worksheet)sheets.get_Item(1);  //获取excel工作表对象sheet        
                 Excel.Range range = sheet.get_Range("C2", "C2");
