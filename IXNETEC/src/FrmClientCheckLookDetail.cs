@@ -572,11 +572,11 @@ namespace IXNETEC
             // strParas must hold at least five entries in the order period shipped, period
             // returned, cumulative shipped, cumulative returned, in transit, otherwise an
             // IndexOutOfRangeException is thrown.
-            this.lblInTotal.Text = strParas[0].ToString();
-            this.lblReturnTotal.Text = strParas[1].ToString();
-            this.lblHistoryInTotal.Text = strParas[2].ToString();
-            this.lblHistoryReturnTotal.Text = strParas[3].ToString();
-            this.lblHistoryOuttingTotal.Text = strParas[4].ToString();
+            this.lblInTotal.Text = strParas[0];
+            this.lblReturnTotal.Text = strParas[1];
+            this.lblHistoryInTotal.Text = strParas[2];
+            this.lblHistoryReturnTotal.Text = strParas[3];
+            this.lblHistoryOuttingTotal.Text = strParas[4];
 
 
         }

@@ -144,7 +144,7 @@ namespace IXNETEC
                     string strLastDate = "";
                     if(strBalance[1] != string.Empty)
                         strLastDate = Convert.ToDateTime(strBalance[1]).ToString("yyyy年MM月dd日",System.Globalization.DateTimeFormatInfo.InvariantInfo);
-                    dgvMain.Rows.Add(drs[i]["type"].ToString().Trim(),drs[i]["value"].ToString().Trim(),drs[i]["title"].ToString().Trim(),strBalance[0].ToString(),strLastDate,strBalance[4],strBalance[2],strBalance[3] == "1" ? "已确认" : "未确认","查看");
+                    dgvMain.Rows.Add(drs[i]["type"].ToString().Trim(),drs[i]["value"].ToString().Trim(),drs[i]["title"].ToString().Trim(),strBalance[0],strLastDate,strBalance[4],strBalance[2],strBalance[3] == "1" ? "已确认" : "未确认","查看");
                 }
             }
             else
@@ -155,7 +155,7 @@ namespace IXNETEC
                     string strLastDate = "";
                     if(strBalance[1] != string.Empty)
                         strLastDate = Convert.ToDateTime(strBalance[1]).ToString("yyyy年MM月dd日",System.Globalization.DateTimeFormatInfo.InvariantInfo);
-                    dgvMain.Rows.Add(dtUser.Rows[i]["type"].ToString().Trim(),dtUser.Rows[i]["value"].ToString().Trim(),dtUser.Rows[i]["title"].ToString().Trim(),strBalance[0].ToString(),strLastDate,strBalance[4],strBalance[2],strBalance[3] == "1" ? "已确认" : "未确认","查看");
+                    dgvMain.Rows.Add(dtUser.Rows[i]["type"].ToString().Trim(),dtUser.Rows[i]["value"].ToString().Trim(),dtUser.Rows[i]["title"].ToString().Trim(),strBalance[0],strLastDate,strBalance[4],strBalance[2],strBalance[3] == "1" ? "已确认" : "未确认","查看");
                 }
             }
         }

@@ -815,7 +815,7 @@ namespace IXNETEC
             int allIn = sumInTotal + sumActualIn;
             int allInGood = sumInGood + sumActualGood;
             int allInBad = sumInBad + sumActualBad;
-            dgvMain.Rows.Add("".ToString(), m_DataLayer.CurrentUser.CompanyCode, sumInventory, 0, 0, allIn, allInGood, allInBad, sumOutTotal, sumOutGood, sumOutBad, allIn - sumOutTotal, totalInTotal, totalOutTotal, allIn - sumOutTotal + sumInventory);
+            dgvMain.Rows.Add("", m_DataLayer.CurrentUser.CompanyCode, sumInventory, 0, 0, allIn, allInGood, allInBad, sumOutTotal, sumOutGood, sumOutBad, allIn - sumOutTotal, totalInTotal, totalOutTotal, allIn - sumOutTotal + sumInventory);
             dgvMain.Rows[dgvMain.Rows.Count - 1].DefaultCellStyle.BackColor = Color.LightGreen;
             dgvMain.Rows[dgvMain.Rows.Count - 1].DefaultCellStyle.Font = new Font("宋体", 10, FontStyle.Bold);
 
