@@ -73,13 +73,13 @@ namespace IXNETEC
             // day's time range, so it must match the format stored by earlier records.
             strCheckDate = dtpCheck.Value.ToString("yyyy-MM-dd", System.Globalization.DateTimeFormatInfo.InvariantInfo);
             string strSQL = "select * from ixnetec_ca_check where project_code= '" + EscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and checked_no='" + strCheckDate + "'";
-            DataTable showData = m_DataLayer.getQueryResult("", strSQL);
+            DataTable dtThisCheck = m_DataLayer.getQueryResult("", strSQL);
             strCheckedID = "";
-            if (showData.Rows.Count > 0)
+            if (dtThisCheck.Rows.Count > 0)
             {
                 // Any status other than "0" means both sides have confirmed, and such a record is
                 // never recomputed.
-                if (showData.Rows[0]["checked_status"].ToString().Trim() != "0")
+                if (dtThisCheck.Rows[0]["checked_status"].ToString().Trim() != "0")
                 {
                     MessageBox.Show("本期对帐已经双方确认，不能重对！", "重新对帐提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     DialogResult = DialogResult.Cancel;
@@ -92,7 +92,7 @@ namespace IXNETEC
                 }
                 // Re-checking keeps the existing record's id so subSaveData updates that row
                 // instead of inserting a second one for the same day.
-                strCheckedID = showData.Rows[0]["checked_id"].ToString().Trim();
+                strCheckedID = dtThisCheck.Rows[0]["checked_id"].ToString().Trim();
                 strSQL = "select top 1 * from ixnetec_ca_check where project_code= '" + EscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and checked_no<'" + strCheckDate + "' order by checked_id desc";
                 dtLastCheck = m_DataLayer.getQueryResult("", strSQL);
                 strPrevCheckedID = dtLastCheck.Rows.Count > 0 ? dtLastCheck.Rows[0]["checked_id"].ToString().Trim() : "";
@@ -206,13 +206,13 @@ namespace IXNETEC
             int iQuotaQty = 0;
             //从入库配置表取得配额数量
             string strSQL = "select quota_qty,in_qty,out_qty from ixnetec_company_configure where project_code= '" + EscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='CA56'";
-            DataTable saveData = m_DataLayer.getQueryResult("", strSQL);
+            DataTable dtConfigure = m_DataLayer.getQueryResult("", strSQL);
             DataRow[] dr;
             DataRow[] drOut1;
             DataRow[] drOut2;
-            if (saveData.Rows.Count > 0)
+            if (dtConfigure.Rows.Count > 0)
             {
-                iQuotaQty = Convert.ToInt32(saveData.Rows[0]["quota_qty"].ToString().Trim());
+                iQuotaQty = Convert.ToInt32(dtConfigure.Rows[0]["quota_qty"].ToString().Trim());
             }
             //计算数量
             if (strPrevCheckedID != string.Empty)

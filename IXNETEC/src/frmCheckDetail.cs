@@ -286,15 +286,15 @@ namespace IXNETEC
                 Excel.Application xlApp = new Excel.ApplicationClass();
                 //显示Excel
                 xlApp.Visible = true;
-                Excel.Workbooks xlBook = xlApp.Workbooks;
+                Excel.Workbooks xlBooks = xlApp.Workbooks;
                 //以默认模板新建工作簿
-                Excel._Workbook xlWorkBook = xlBook.Add(Excel.XlWBATemplate.xlWBATWorksheet);
-                Excel.Sheets xlSheets = xlWorkBook.Worksheets;
+                Excel._Workbook xlBook = xlBooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
+                Excel.Sheets xlSheets = xlBook.Worksheets;
 
-                Excel._Worksheet xlResult = (Excel._Worksheet)xlSheets[1];
+                Excel._Worksheet xlSheet = (Excel._Worksheet)xlSheets[1];
 
                 //表头
-                Excel.Range xlRngH1 = xlResult.get_Range("F2", "F2");
+                Excel.Range xlRngH1 = xlSheet.get_Range("F2", "F2");
                 xlRngH1.Value2 = txtCompanyName.Text + txtNextCheckedNo.Text + "期盘点";
                 xlRngH1.Font.Size = 16;
                 xlRngH1.Font.Bold = true;
@@ -330,7 +330,7 @@ namespace IXNETEC
                 string strRangeEnd = "M";
                 // The header row is row 7, and data rows start at row 8. Row 2 holds the title,
                 // written at F2.
-                xlRng = xlResult.get_Range(strRangeBegin + intRowBegin.ToString().Trim(), strRangeEnd + intRowBegin.ToString().Trim());
+                xlRng = xlSheet.get_Range(strRangeBegin + intRowBegin.ToString().Trim(), strRangeEnd + intRowBegin.ToString().Trim());
                 xlRng.Font.Size = 10;
                 xlRng.Value2 = objRow1;
                 xlRng.Font.Bold = true;
@@ -353,7 +353,7 @@ namespace IXNETEC
                             intCnt++;
                         }
                     }
-                    xlRng = xlResult.get_Range(strRangeBegin + intRowBegin.ToString().Trim(), strRangeEnd + intRowBegin.ToString().Trim());
+                    xlRng = xlSheet.get_Range(strRangeBegin + intRowBegin.ToString().Trim(), strRangeEnd + intRowBegin.ToString().Trim());
                     xlRng.Font.Size = 9;
                     xlRng.Value2 = objRow2;
                     xlRng.Font.Bold = false;

@@ -676,11 +676,11 @@ namespace IXNETEC
                     }
                 }
   
-                string strRowFrom = "A";
+                string strColumnFrom = "A";
                 // Each row is written into columns A to G, up to 返还; the last array item, the
                 // button text of 详细情况, is left out.
-                string strRowTo = "G";
-                rg = sheet.get_Range(strRowFrom + rowcount.ToString().Trim(), strRowTo + rowcount.ToString().Trim());
+                string strColumnTo = "G";
+                rg = sheet.get_Range(strColumnFrom + rowcount.ToString().Trim(), strColumnTo + rowcount.ToString().Trim());
                 rg.Font.Size = 10;
                 rg.Value2 = Header;
                 rg.Font.Bold = true;
@@ -704,7 +704,7 @@ namespace IXNETEC
                         }
                     }
 
-                    rg = sheet.get_Range(strRowFrom + rowcount.ToString().Trim(), strRowTo + rowcount.ToString().Trim());
+                    rg = sheet.get_Range(strColumnFrom + rowcount.ToString().Trim(), strColumnTo + rowcount.ToString().Trim());
                     rg.Font.Size = 9;
                     rg.Value2 = summary1;
                     rg.Font.Bold = false;

@@ -1575,10 +1575,10 @@ namespace IXNETEC
 			cmbVehicleTeam.DisplayMember="company_name";
 			cmbVehicleTeam.ValueMember="company_code";
 
-			System.Data.DataView dvCompany1 = new System.Data.DataView(dtSourceTarget);
+			System.Data.DataView dvSourceType = new System.Data.DataView(dtSourceTarget);
 			strFilter = "value<>'T'";
-			dvCompany1.RowFilter = strFilter;				
-			cmbSourceType.DataSource=dvCompany1;
+			dvSourceType.RowFilter = strFilter;				
+			cmbSourceType.DataSource=dvSourceType;
 			cmbSourceType.DisplayMember="Title";
 			cmbSourceType.ValueMember="Value";
 
@@ -1593,10 +1593,10 @@ namespace IXNETEC
                 cmbSource.ValueMember = "company_code";
             }
 
-			System.Data.DataView dvCompany3 = new System.Data.DataView(dtSourceTarget);
+			System.Data.DataView dvTargetType = new System.Data.DataView(dtSourceTarget);
 			strFilter="value<>''";
-			dvCompany3.RowFilter=strFilter;				
-			cmbTargetType.DataSource=dvCompany3;
+			dvTargetType.RowFilter=strFilter;				
+			cmbTargetType.DataSource=dvTargetType;
 			cmbTargetType.DisplayMember="Title";
 			cmbTargetType.ValueMember="Value";
 
@@ -1626,10 +1626,10 @@ namespace IXNETEC
 			dgvcModel.DisplayMember="tray_model";
 			dgvcModel.ValueMember="tray_code";
 
-            System.Data.DataView dvCompany4 = new System.Data.DataView(dtSourceTarget);
+            System.Data.DataView dvReturnType = new System.Data.DataView(dtSourceTarget);
             strFilter = "value<>''";
-            dvCompany4.RowFilter = strFilter;
-            cmbReturnType.DataSource = dvCompany4;
+            dvReturnType.RowFilter = strFilter;
+            cmbReturnType.DataSource = dvReturnType;
             cmbReturnType.DisplayMember = "Title";
             cmbReturnType.ValueMember = "Value";
 

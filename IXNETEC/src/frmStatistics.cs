@@ -657,7 +657,7 @@ namespace IXNETEC
 
 
                 int iCol = dgvMain.Columns.Count;
-                int iColnos = 7;
+                int iRow = 7;
                 int j = 0;
                 int i = 0;
                 for (i = 0; i < iCol; i++)
@@ -684,7 +684,7 @@ namespace IXNETEC
                 string strBegin = "A";
                 string strEnd   = "O";
 
-                range = ws.get_Range(strBegin + iColnos.ToString().Trim(), strEnd + iColnos.ToString().Trim());
+                range = ws.get_Range(strBegin + iRow.ToString().Trim(), strEnd + iRow.ToString().Trim());
                 range.Font.Size = 10;
                 // A one-dimensional array put in Value2 fills the range from left to right across
                 // one row.
@@ -697,7 +697,7 @@ namespace IXNETEC
                 //输出出库单.
                 for (int k = 0; k < dgvMain.Rows.Count; k++)
                 {
-                    iColnos++;
+                    iRow++;
 
                     //输出出库单明细.
                     j = 0;
@@ -713,7 +713,7 @@ namespace IXNETEC
                     }
 
 
-                    range = ws.get_Range(strBegin + iColnos.ToString().Trim(), strEnd + iColnos.ToString().Trim());
+                    range = ws.get_Range(strBegin + iRow.ToString().Trim(), strEnd + iRow.ToString().Trim());
                     range.Font.Size = 9;
                     range.Value2 = values;
                     range.Font.Bold = false;
