@@ -106,7 +106,7 @@ namespace IXNETEC
             DateTime vvdtmCurrentDatetime = System.DateTime.Now;
             // The status combo column maps each stored Value to its Title, and the parameter list
             // supplies both.
-            this.dgvcStatus.DataSource = m_DataLayer.getParameters(0, ParameterType.CHECK_STATUS, "");
+            this.dgvcStatus.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.CHECK_STATUS, "");
             this.dgvcStatus.DisplayMember = "Title";
             this.dgvcStatus.ValueMember = "Value";
             // The default filter covers the last seven days up to now, for example from the 1st to

@@ -520,7 +520,7 @@ namespace IXNETEC
         #region 事件
         private void frmAdjustDetail_Load(object sender, EventArgs e)
         {
-            cmbType.DataSource = m_DataLayer.getParameters(0, ParameterType.ADJUST_TYPE, "");
+            cmbType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.ADJUST_TYPE, "");
             cmbType.DisplayMember = "title";
             cmbType.ValueMember = "value";
             cmbType.SelectedIndex = -1;

@@ -165,16 +165,16 @@ namespace IXNETEC
             //调整类型
             this.cmbType.DisplayMember = "title";
             this.cmbType.ValueMember = "value";
-            this.cmbType.DataSource = this.m_DataLayer.getParameters(1, ParameterType.SOURCE_TARGET, "");
+            this.cmbType.DataSource = this.m_DataLayer.getParameters(GlobalParametersCondition.SELECT_FIRST_BLANK, ParameterType.SOURCE_TARGET, "");
 
             //调整状态
-            this.cmbStatus.DataSource = this.m_DataLayer.getParameters(1, ParameterType.ADJUST_STATUS, "");
+            this.cmbStatus.DataSource = this.m_DataLayer.getParameters(GlobalParametersCondition.SELECT_FIRST_BLANK, ParameterType.ADJUST_STATUS, "");
             this.cmbStatus.DisplayMember = "title";
             this.cmbStatus.ValueMember = "value";
 
             // The grid column's status list is loaded with a different first argument than the
             // status filter list above.
-            dgvcStatus.DataSource = this.m_DataLayer.getParameters(0, ParameterType.ADJUST_STATUS, "");
+            dgvcStatus.DataSource = this.m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.ADJUST_STATUS, "");
             dgvcStatus.DisplayMember = "title";
             dgvcStatus.ValueMember = "value";
         }

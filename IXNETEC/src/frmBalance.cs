@@ -119,12 +119,12 @@ namespace IXNETEC
             cmbTarget.ValueMember = "Value";
 
             //结算方区分
-            this.cmbType.DataSource = m_DataLayer.getParameters(1,ParameterType.SOURCE_TARGET,"");
+            this.cmbType.DataSource = m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_FIRST_BLANK,ParameterType.SOURCE_TARGET,"");
             cmbType.DisplayMember = "Title";
             cmbType.ValueMember = "Value";
 
             //DataGridView的结算方类型
-            this.dgvcType.DataSource = m_DataLayer.getParameters(0,ParameterType.SOURCE_TARGET,"");
+            this.dgvcType.DataSource = m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.SOURCE_TARGET,"");
             dgvcType.DisplayMember = "Title";
             dgvcType.ValueMember = "Value";
 

@@ -731,11 +731,11 @@ namespace IXNETEC
 
         private void subInitializeForm()
         {
-            cmbPurchaseType.DataSource = m_DataLayer.getParameters(0, ParameterType.PURCHASE_TYPE, "");
+            cmbPurchaseType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.PURCHASE_TYPE, "");
             cmbPurchaseType.DisplayMember = "title";
             cmbPurchaseType.ValueMember = "value";
 
-            dgvcType.DataSource = m_DataLayer.getParameters(0, ParameterType.PURCHASE_TYPE, "");
+            dgvcType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.PURCHASE_TYPE, "");
             dgvcType.DisplayMember = "title";
             dgvcType.ValueMember = "value";
 

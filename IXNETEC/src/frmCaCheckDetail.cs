@@ -159,7 +159,7 @@ namespace IXNETEC
         private void subInitializeForm()
         {
 
-            cmbStatus.DataSource = m_DataLayer.getParameters(0, ParameterType.CHECK_STATUS, "");
+            cmbStatus.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.CHECK_STATUS, "");
             cmbStatus.DisplayMember = "Title";
             cmbStatus.ValueMember = "Value";
 
@@ -183,7 +183,7 @@ namespace IXNETEC
             dgvcReturnType.DisplayMember = "Title";
             dgvcReturnType.ValueMember = "Value";
 
-            dgvcStatus.DataSource = m_DataLayer.getParameters(0, ParameterType.RETURN_STATUS, "");
+            dgvcStatus.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.RETURN_STATUS, "");
             dgvcStatus.DisplayMember = "title";
             dgvcStatus.ValueMember = "value";
         }

@@ -73,7 +73,7 @@ namespace IXNETEC
             txtNextCheckedNo.Text = strCheckedNo;
 
             //类型
-            cmbType.DataSource = m_DataLayer.getParameters(1, ParameterType.SOURCE_TARGET, "");
+            cmbType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_FIRST_BLANK, ParameterType.SOURCE_TARGET, "");
             cmbType.DisplayMember = "Title";
             cmbType.ValueMember = "Value";
 

@@ -120,7 +120,7 @@ namespace IXNETEC
             cmbClient.DisplayMember = "company_name";
             cmbClient.ValueMember = "company_code";
 
-            cmbStatus.DataSource = m_DataLayer.getParameters(0, ParameterType.CHECK_STATUS, "");
+            cmbStatus.DataSource = m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.CHECK_STATUS, "");
             cmbStatus.DisplayMember = "Title";
             cmbStatus.ValueMember = "Value";
 

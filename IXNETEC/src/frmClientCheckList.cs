@@ -616,7 +616,7 @@ namespace IXNETEC
 			dgvcClient.DisplayMember = "company_name";
 			dgvcClient.ValueMember = "company_code";
 
-			dgvcStatus.DataSource = m_DataLayer.getParameters(0, ParameterType.CHECK_STATUS, "");
+			dgvcStatus.DataSource = m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.CHECK_STATUS, "");
 			dgvcStatus.DisplayMember = "Title";
 			dgvcStatus.ValueMember = "Value";
 			DateTime dt = DateTime.Now;

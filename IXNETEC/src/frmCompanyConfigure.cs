@@ -63,7 +63,7 @@ namespace IXNETEC
             this.cmbCompany.DataSource = dvCompany;
             this.cmbCompany.DisplayMember = "company_name";
             this.cmbCompany.ValueMember = "company_code";
-            this.dgvcCompanyType.DataSource = this.m_DataLayer.getParameters(0, ParameterType.SOURCE_TARGET, "");
+            this.dgvcCompanyType.DataSource = this.m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.SOURCE_TARGET, "");
             this.dgvcCompanyType.DisplayMember = "Title";
             this.dgvcCompanyType.ValueMember = "Value";
             DataView dvConCompany = new DataView(this.dtCompany);
@@ -71,7 +71,7 @@ namespace IXNETEC
             this.dgvcCompany.DataSource = dvConCompany;
             this.dgvcCompany.DisplayMember = "company_name";
             this.dgvcCompany.ValueMember = "company_code";
-            this.cmbCompanyType.DataSource = this.m_DataLayer.getParameters(1, ParameterType.SOURCE_TARGET, "");
+            this.cmbCompanyType.DataSource = this.m_DataLayer.getParameters(GlobalParametersCondition.SELECT_FIRST_BLANK, ParameterType.SOURCE_TARGET, "");
             this.cmbCompanyType.DisplayMember = "Title";
             this.cmbCompanyType.ValueMember = "Value";
         }

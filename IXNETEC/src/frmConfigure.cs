@@ -270,7 +270,7 @@ namespace IXNETEC
         #region 事件
         private void frmConfigure_Load(object sender, EventArgs e)
         {
-            cmbType.DataSource = m_DataLayer.getParameters(0, ParameterType.SOURCE_TARGET, "");
+            cmbType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.SOURCE_TARGET, "");
             cmbType.DisplayMember = "Title";
             cmbType.ValueMember = "Value";
             if (intOperateType == OperateType.MODIFY && drConfigure != null)

@@ -124,25 +124,25 @@ namespace IXNETEC
             cmbOwner.ValueMember = "company_code";
 
             //报损类型
-            cmbType.DataSource = m_DataLayer.getParameters(0, IXNETEC.ParameterType.CONSUME_TYPE, "");
+            cmbType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, IXNETEC.ParameterType.CONSUME_TYPE, "");
             cmbType.DisplayMember = "title";
             cmbType.ValueMember = "value";
-            dgvcType.DataSource = m_DataLayer.getParameters(0, IXNETEC.ParameterType.CONSUME_TYPE, "");
+            dgvcType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, IXNETEC.ParameterType.CONSUME_TYPE, "");
             dgvcType.DisplayMember = "title";
             dgvcType.ValueMember = "value";
 
             //报损类型
-            cmbConsumeType.DataSource = m_DataLayer.getParameters(1, IXNETEC.ParameterType.CONSUME_TYPE, "");
+            cmbConsumeType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_FIRST_BLANK, IXNETEC.ParameterType.CONSUME_TYPE, "");
             cmbConsumeType.DisplayMember = "title";
             cmbConsumeType.ValueMember = "value";
 
             //处理方式
-            cmbConsumeMethod.DataSource = m_DataLayer.getParameters(0, IXNETEC.ParameterType.CONSUME_METHOD, "");
+            cmbConsumeMethod.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, IXNETEC.ParameterType.CONSUME_METHOD, "");
             cmbConsumeMethod.DisplayMember = "title";
             cmbConsumeMethod.ValueMember = "value";
 
             //当前状态
-            cmbStatus.DataSource = m_DataLayer.getParameters(0, IXNETEC.ParameterType.CONSUME_STATUS, "");
+            cmbStatus.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, IXNETEC.ParameterType.CONSUME_STATUS, "");
             cmbStatus.DisplayMember = "title";
             cmbStatus.ValueMember = "value";
 

@@ -815,11 +815,11 @@ namespace IXNETEC {
 			// The filter combos ask for parameter lists with a first argument of 1, while the grid
 			// columns below use 0. The filters expect an empty value for an all-choice, as the
 			// search treats an empty value as no filter.
-			cmbAdjustCause.DataSource = m_DataLayer.getParameters(1,ParameterType.ADJUST_CAUSE,"");
+			cmbAdjustCause.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_FIRST_BLANK,ParameterType.ADJUST_CAUSE,"");
 			cmbAdjustCause.DisplayMember = "Title";
 			cmbAdjustCause.ValueMember = "Value";
 
-			cmbAdjustMethod.DataSource = m_DataLayer.getParameters(1,ParameterType.ADJUST_METHOD,"");
+			cmbAdjustMethod.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_FIRST_BLANK,ParameterType.ADJUST_METHOD,"");
 			cmbAdjustMethod.DisplayMember = "Title";
 			cmbAdjustMethod.ValueMember = "Value";
 
@@ -831,12 +831,12 @@ namespace IXNETEC {
 			cmbModel.DisplayMember = "tray_model";
 			cmbModel.ValueMember = "tray_code";
 
-			cmbStatus.DataSource = m_DataLayer.getParameters(1,ParameterType.ADJUST_STATUS,"");
+			cmbStatus.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_FIRST_BLANK,ParameterType.ADJUST_STATUS,"");
 			cmbStatus.DisplayMember = "Title";
 			cmbStatus.ValueMember = "Value";
 
 
-			dgvcAdjustCause.DataSource = m_DataLayer.getParameters(0,ParameterType.ADJUST_CAUSE,"");
+			dgvcAdjustCause.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.ADJUST_CAUSE,"");
 			dgvcAdjustCause.DisplayMember = "Title";
 			dgvcAdjustCause.ValueMember = "Value";
 
@@ -848,13 +848,13 @@ namespace IXNETEC {
 			dgvcModel.DisplayMember = "tray_model";
 			dgvcModel.ValueMember = "tray_code";
 
-			dgvcAdjustMethod.DataSource = m_DataLayer.getParameters(0,ParameterType.ADJUST_METHOD,"");
+			dgvcAdjustMethod.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.ADJUST_METHOD,"");
 			// DisplayMember and ValueMember are given here in lower case, unlike the filter
 			// combos. The parameter table's column names must match in either case.
 			dgvcAdjustMethod.DisplayMember="title";
 			dgvcAdjustMethod.ValueMember="value";
 
-			dgvcAdjustCompanyType.DataSource = m_DataLayer.getParameters(0,ParameterType.SOURCE_TARGET,"");
+			dgvcAdjustCompanyType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.SOURCE_TARGET,"");
 			dgvcAdjustCompanyType.DisplayMember="title";
 			dgvcAdjustCompanyType.ValueMember="value";
 
@@ -865,12 +865,12 @@ namespace IXNETEC {
 			dgvcAdjustCompanyName.ValueMember = "company_code";
 
 
-			dgvcStatus.DataSource = m_DataLayer.getParameters(0,ParameterType.ADJUST_STATUS,"");
+			dgvcStatus.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.ADJUST_STATUS,"");
 			dgvcStatus.DisplayMember = "Title";
 			dgvcStatus.ValueMember = "Value";
 
 
-			dgvcMyAdjustCause.DataSource = m_DataLayer.getParameters(0,ParameterType.ADJUST_CAUSE,"");
+			dgvcMyAdjustCause.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.ADJUST_CAUSE,"");
 			dgvcMyAdjustCause.DisplayMember = "Title";
 			dgvcMyAdjustCause.ValueMember = "Value";
 
@@ -880,11 +880,11 @@ namespace IXNETEC {
 			dgvcMyModel.DisplayMember = "tray_model";
 			dgvcMyModel.ValueMember = "tray_code";
 
-			dgvcMyAdjustMethod.DataSource = m_DataLayer.getParameters(0,ParameterType.ADJUST_METHOD,"");
+			dgvcMyAdjustMethod.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.ADJUST_METHOD,"");
 			dgvcMyAdjustMethod.DisplayMember="title";
 			dgvcMyAdjustMethod.ValueMember="value";
 
-			dgvcMyAdjustCompanyType.DataSource = m_DataLayer.getParameters(0,ParameterType.SOURCE_TARGET,"");
+			dgvcMyAdjustCompanyType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.SOURCE_TARGET,"");
 			dgvcMyAdjustCompanyType.DisplayMember="title";
 			dgvcMyAdjustCompanyType.ValueMember="value";
 
@@ -895,7 +895,7 @@ namespace IXNETEC {
 			dgvcMyAdjustCompanyName.ValueMember = "company_code";
 
 
-			dgvcMyStatus.DataSource = m_DataLayer.getParameters(0,ParameterType.ADJUST_STATUS,"");
+			dgvcMyStatus.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.ADJUST_STATUS,"");
 			dgvcMyStatus.DisplayMember = "Title";
 			dgvcMyStatus.ValueMember = "Value";
 			

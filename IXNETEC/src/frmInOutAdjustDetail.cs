@@ -454,7 +454,7 @@ namespace IXNETEC
         #region 事件
         private void frmInOutAdjustDetail_Load(object sender, EventArgs e)
         {
-            cmbAdjustMethod.DataSource = m_DataLayer.getParameters(0, ParameterType.ADJUST_METHOD, "");
+            cmbAdjustMethod.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.ADJUST_METHOD, "");
             cmbAdjustMethod.DisplayMember = "title";
             cmbAdjustMethod.ValueMember = "value";
             cmbAdjustMethod.SelectedIndex = -1;

@@ -52,7 +52,7 @@ namespace IXNETEC
 
         private void subInitializeForm()
         {
-            this.cmbType.DataSource = this.m_DataLayer.getParameters(0, ParameterType.SOURCE_TARGET, "");
+            this.cmbType.DataSource = this.m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.SOURCE_TARGET, "");
             this.cmbType.DisplayMember = "Title";
             this.cmbType.ValueMember = "Value";
             DataView view = new DataView(this.dtCompany);
@@ -70,10 +70,10 @@ namespace IXNETEC
             // Each grid column gets its own parameter table and DataView instead of sharing one
             // source with the header combos, so that selecting a value in one control cannot move
             // the current position of another.
-            this.dgvcInSourceType.DataSource = this.m_DataLayer.getParameters(0, ParameterType.SOURCE_TARGET, "");
+            this.dgvcInSourceType.DataSource = this.m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.SOURCE_TARGET, "");
             this.dgvcInSourceType.DisplayMember = "Title";
             this.dgvcInSourceType.ValueMember = "Value";
-            this.dgvcOutTargetType.DataSource = this.m_DataLayer.getParameters(0, ParameterType.SOURCE_TARGET, "");
+            this.dgvcOutTargetType.DataSource = this.m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.SOURCE_TARGET, "");
             this.dgvcOutTargetType.DisplayMember = "Title";
             this.dgvcOutTargetType.ValueMember = "Value";
             DataView view3 = new DataView(this.dtCompany);
@@ -86,10 +86,10 @@ namespace IXNETEC
             this.dgvcOutTarget.DataSource = view4;
             this.dgvcOutTarget.DisplayMember = "company_name";
             this.dgvcOutTarget.ValueMember = "company_code";
-            this.dgvcConsumeType.DataSource = this.m_DataLayer.getParameters(0, ParameterType.CONSUME_TYPE, "");
+            this.dgvcConsumeType.DataSource = this.m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.CONSUME_TYPE, "");
             this.dgvcConsumeType.DisplayMember = "Title";
             this.dgvcConsumeType.ValueMember = "Value";
-            this.dgvcConsumeMethod.DataSource = this.m_DataLayer.getParameters(0, ParameterType.CONSUME_METHOD, "");
+            this.dgvcConsumeMethod.DataSource = this.m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.CONSUME_METHOD, "");
             this.dgvcConsumeMethod.DisplayMember = "Title";
             this.dgvcConsumeMethod.ValueMember = "Value";
         }

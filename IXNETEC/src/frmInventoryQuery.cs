@@ -35,7 +35,7 @@ namespace IXNETEC
 
         private void subInitializeForm()
         {
-            cmbType.DataSource = m_DataLayer.getParameters(1, ParameterType.SOURCE_TARGET, "");
+            cmbType.DataSource = m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_FIRST_BLANK, ParameterType.SOURCE_TARGET, "");
             cmbType.DisplayMember = "Title";
             cmbType.ValueMember = "Value";
 

@@ -72,7 +72,7 @@ namespace IXNETEC
         {
             string strFilter = "";
             // 出入库类型
-            this.cmbInOutType.DataSource = this.m_DataLayer.getParameters(0, ParameterType.IN_OUT_TYPE, "");
+            this.cmbInOutType.DataSource = this.m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.IN_OUT_TYPE, "");
             this.cmbInOutType.DisplayMember = "Title";
             this.cmbInOutType.ValueMember = "Value";
             // 派车单位
@@ -132,7 +132,7 @@ namespace IXNETEC
             this.cmbTarget.DisplayMember = "company_name";
             this.cmbTarget.ValueMember = "company_code";
             // 任务状态
-            this.cmbStatus.DataSource = this.m_DataLayer.getParameters(0, ParameterType.MISSION_STATUS, "");
+            this.cmbStatus.DataSource = this.m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.MISSION_STATUS, "");
             this.cmbStatus.DisplayMember = "Title";
             this.cmbStatus.ValueMember = "Value";
             // 卡板型号
@@ -143,7 +143,7 @@ namespace IXNETEC
             this.dgvcModel.DisplayMember = "tray_model";
             this.dgvcModel.ValueMember = "tray_code";
             // 正空盘标识
-            this.dgvcSendReturn.DataSource = m_DataLayer.getParameters(0, ParameterType.SEND_RETURN, "");
+            this.dgvcSendReturn.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.SEND_RETURN, "");
             this.dgvcSendReturn.DisplayMember = "title";
             this.dgvcSendReturn.ValueMember = "value";
         }
@@ -914,7 +914,7 @@ namespace IXNETEC
             else
             {
                 //提醒修改数据已经被更改
-                if (intOperateType == 2)
+                if (intOperateType == BrineLin.OperateType.MODIFY)
                 {
                     MessageBox.Show("当前单状态已经被更改，不能修改数据。", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }

@@ -1608,12 +1608,12 @@ namespace IXNETEC
 				cmbTarget.ValueMember="company_code";
 
 			//In Out Type
-			cmbInOutType.DataSource= m_DataLayer.getParameters(0,ParameterType.IN_OUT_TYPE,"");
+			cmbInOutType.DataSource= m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.IN_OUT_TYPE,"");
 			cmbInOutType.DisplayMember="Title";
 			cmbInOutType.ValueMember="Value";
 
             //Status
-            cmbStatus.DataSource= m_DataLayer.getParameters(0,ParameterType.MISSION_STATUS,"");
+            cmbStatus.DataSource= m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.MISSION_STATUS,"");
             cmbStatus.DisplayMember="Title";
             cmbStatus.ValueMember="Value";
 
@@ -1639,7 +1639,7 @@ namespace IXNETEC
             cmbReturn.DisplayMember = "company_name";
             cmbReturn.ValueMember = "company_code";
 
-			dgvcSendReturn.DataSource= m_DataLayer.getParameters(0,ParameterType.SEND_RETURN,"");
+			dgvcSendReturn.DataSource= m_DataLayer.getParameters(BrineLin.GlobalParametersCondition.SELECT_NO_BLANK,ParameterType.SEND_RETURN,"");
 			dgvcSendReturn.DisplayMember="title";
 			dgvcSendReturn.ValueMember="value";
 		}

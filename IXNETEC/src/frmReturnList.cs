@@ -191,11 +191,11 @@ namespace IXNETEC
             dgvcTarget.ValueMember = "Value";
 
 
-            dgvcStatus.DataSource = m_DataLayer.getParameters(0, ParameterType.MISSION_STATUS, "");
+            dgvcStatus.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.MISSION_STATUS, "");
             dgvcStatus.DisplayMember = "title";
             dgvcStatus.ValueMember = "value";
 
-            dgvcSendReturn.DataSource = m_DataLayer.getParameters(0, ParameterType.SEND_RETURN, "");
+            dgvcSendReturn.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.SEND_RETURN, "");
             dgvcSendReturn.DisplayMember = "title";
             dgvcSendReturn.ValueMember = "value";
 

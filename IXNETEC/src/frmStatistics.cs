@@ -222,11 +222,11 @@ namespace IXNETEC
 
             // Grid combo columns translate stored codes into titles for display and for the
             // export's FormattedValue.
-            dgvcStatus.DataSource = m_DataLayer.getParameters(0, ParameterType.RETURN_STATUS, "");
+            dgvcStatus.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.RETURN_STATUS, "");
             dgvcStatus.DisplayMember = "title";
             dgvcStatus.ValueMember = "value";
 
-            dgvcSendReturn.DataSource = m_DataLayer.getParameters(0, ParameterType.SEND_RETURN, "");
+            dgvcSendReturn.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.SEND_RETURN, "");
             dgvcSendReturn.DisplayMember = "title";
             dgvcSendReturn.ValueMember = "value";
 

@@ -317,7 +317,7 @@ namespace IXNETEC
 
         private void subInitializeForm()
         {
-            cmbTrayType.DataSource = m_DataLayer.getParameters(0, ParameterType.TRAY_TYPE, "");
+            cmbTrayType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.TRAY_TYPE, "");
             cmbTrayType.DisplayMember = "title";
             cmbTrayType.ValueMember = "value";
 

@@ -324,7 +324,7 @@ namespace IXNETEC
 
         private void subInitializeForm()
         {
-            cmbCompanyType.DataSource = m_DataLayer.getParameters(0, ParameterType.SOURCE_TARGET, "");
+            cmbCompanyType.DataSource = m_DataLayer.getParameters(GlobalParametersCondition.SELECT_NO_BLANK, ParameterType.SOURCE_TARGET, "");
             cmbCompanyType.DisplayMember = "title";
             cmbCompanyType.ValueMember = "value";
         }
