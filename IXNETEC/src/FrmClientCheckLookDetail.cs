@@ -650,10 +650,10 @@ namespace IXNETEC
                         clnCount1 += 1;
                     }
                 }
-                // rowsValue1 is reused for each data row; every visible column is written on each
+                // objRow is reused for each data row; every visible column is written on each
                 // pass, so no value from the previous row is left behind.
-                object[] rowsValue = new object[clnCount1];
-                object[] rowsValue1 = new object[clnCount1];
+                object[] objTitle = new object[clnCount1];
+                object[] objRow = new object[clnCount1];
                 #endregion
                 clnCount1 = 0;
                 #region //写入列
@@ -661,7 +661,7 @@ namespace IXNETEC
                 {
                     if (dgvMain.Columns[j].Visible == true)
                     {
-                        rowsValue[clnCount1] = dgvMain.Columns[j].HeaderText.Trim();
+                        objTitle[clnCount1] = dgvMain.Columns[j].HeaderText.Trim();
                         clnCount1 += 1;
                     }
                 }
@@ -669,12 +669,12 @@ namespace IXNETEC
                 string strBeginColumn = "A";
                 string strEndColumn = "M";
                 // The header is written to the fixed span A:M, 13 cells wide, matching the 13 grid
-                // columns; hiding a column leaves rowsValue shorter than this span.
+                // columns; hiding a column leaves objTitle shorter than this span.
                 rng = worksheetObj.get_Range(strBeginColumn + currRow.ToString().Trim(), strEndColumn + currRow.ToString().Trim());
                 rng.Font.Size = 10;
                 // Assigning an object array to a one-row range writes one element per cell left to
                 // right in a single COM call instead of thirteen.
-                rng.Value2 = rowsValue;//单元格设置为一个数组，这样可一次性写入多个值
+                rng.Value2 = objTitle;//单元格设置为一个数组，这样可一次性写入多个值
                 rng.Font.Bold = true;
                 rng.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
                 rng.Borders.LineStyle = 1; //单元格边框
@@ -691,11 +691,11 @@ namespace IXNETEC
                             // displayed formatted text is exported, not the raw value.
                             if (dgvMain.Rows[i].Cells[j].Value != null)
                             {
-                                rowsValue1[clnCount1] = dgvMain.Rows[i].Cells[j].FormattedValue.ToString().Trim();
+                                objRow[clnCount1] = dgvMain.Rows[i].Cells[j].FormattedValue.ToString().Trim();
                             }
                             else
                             {
-                                rowsValue1[clnCount1] = "";
+                                objRow[clnCount1] = "";
                             }
                             clnCount1 += 1;
                         }
@@ -703,7 +703,7 @@ namespace IXNETEC
                     #endregion
                     rng = worksheetObj.get_Range(strBeginColumn + currRow.ToString().Trim(), strEndColumn + currRow.ToString().Trim());
                     rng.Font.Size = 9;
-                    rng.Value2 = rowsValue1;
+                    rng.Value2 = objRow;
                     rng.Borders.LineStyle = 1; //单元格边框
                 }
                 // The totals line sits at grid row count + 7: the header is on row 5 and data

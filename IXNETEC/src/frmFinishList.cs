@@ -140,14 +140,14 @@ namespace IXNETEC
             int iRecordCount = 0;
             dgvMain.Rows.Clear();
             dgvIn.Rows.Clear();
-            string tmpID = "";
-            string tmpID2 = "";
+            string strOutID = "";
+            string strPrevOutID = "";
             DataRow[] drsM = dtOutbound.Select("target_type='C' and mission_status>'2' and seq_no='1'", "seq_no");
             DataRow[] drsI = dtOutbound.Select("target_type<>'C' and mission_status>'1'  and seq_no='1'", "seq_no");
             for (int i = 0; i < drsM.Length; i++)
             {
-                tmpID = drsM[i]["out_id"].ToString().Trim();
-                if (tmpID != tmpID2)
+                strOutID = drsM[i]["out_id"].ToString().Trim();
+                if (strOutID != strPrevOutID)
                 {
                     dgvMain.Rows.Add(
                         Convert.ToDateTime(drsM[i]["operation_date"].ToString().Trim()).ToString(@"yyyy年MM月dd日",
@@ -170,13 +170,13 @@ namespace IXNETEC
                         drsM[i]["return_qty"].ToString().Trim(),
                         drsM[i]["vehicle_no"].ToString().Trim(),
                         drsM[i]["driver_name"].ToString().Trim());
-                    tmpID2 = tmpID;
+                    strPrevOutID = strOutID;
                 }
             }
             for (int i = 0; i < drsI.Length; i++)
             {
-                tmpID = drsI[i]["out_id"].ToString().Trim();
-                if (tmpID != tmpID2)
+                strOutID = drsI[i]["out_id"].ToString().Trim();
+                if (strOutID != strPrevOutID)
                 {
                     dgvIn.Rows.Add(
                         Convert.ToDateTime(drsI[i]["operation_date"].ToString().Trim()).ToString(@"yyyy年MM月dd日",
@@ -196,7 +196,7 @@ namespace IXNETEC
                         drsI[i]["mission_status"].ToString().Trim(),
                         drsI[i]["vehicle_no"].ToString().Trim(),
                         drsI[i]["driver_name"].ToString().Trim());
-                    tmpID2 = tmpID;
+                    strPrevOutID = strOutID;
                 }
             }
             // Mono enters the first row while adding it, before its values are set
@@ -268,7 +268,7 @@ namespace IXNETEC
             string sourceId = cmbSource.SelectedValue.ToString().Trim().Replace("'", "''");
             string sourceType = cmbSourceType.SelectedValue.ToString().Trim().Replace("'", "''");
             string missionStatus = cmbStatus.SelectedValue.ToString().Trim().Replace("'", "''");
-            string tID = txtOutID.Text.Trim().Replace("'", "''");
+            string strOutIDFilter = txtOutID.Text.Trim().Replace("'", "''");
 
             string strSQLCmd = "select ";
             strSQLCmd += "main.out_id,";
@@ -344,9 +344,9 @@ namespace IXNETEC
             {
                 strSQLCmd += " AND ((mission_status='2' and target_type<>'C') or (mission_status='3' and target_type='C')) ";
             }
-            if (tID != string.Empty)
+            if (strOutIDFilter != string.Empty)
             {
-                strSQLCmd += " AND main.out_id='" + tID + "' ";
+                strSQLCmd += " AND main.out_id='" + strOutIDFilter + "' ";
             }
             if (m_DataLayer.CurrentUser.CompanyCode == "SGTPK")
             {

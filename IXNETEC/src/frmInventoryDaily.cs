@@ -797,23 +797,23 @@ namespace IXNETEC
                 int iActualBadQty = 0;
 
                 DataRow[] drResult = dtlist.Select(strQuery, "tray_code,company_type,company_code");
-                string strIDTemp = "";
-                string strIDTemp2 = "";
+                string strTrayCode = "";
+                string strPrevTrayCode = "";
                 for (int i = 0; i < drResult.Length; i++)
                 {
-                    strIDTemp = drResult[i]["tray_code"].ToString().Trim();
-                    if (strIDTemp != strIDTemp2)
+                    strTrayCode = drResult[i]["tray_code"].ToString().Trim();
+                    if (strTrayCode != strPrevTrayCode)
                     {
                         // A change of tray_code closes the previous model: its subtotal row,
                         // marked "##" in the company column, is written and every accumulator is
                         // reset. This depends on drResult being sorted by tray_code first, which
                         // the Select call does.
-                        if (strIDTemp2 != string.Empty)//加小计行
+                        if (strPrevTrayCode != string.Empty)//加小计行
                         {
                             // The subtotal row carries "0" in the 差额 column and never fills it
                             // from data. iTotalQty and iActualQty are summed but never placed in
                             // any grid column.
-                            this.dgvMain.Rows.Add(strIDTemp2, "##", iLastQty.ToString(), iLastGoodQty.ToString(),
+                            this.dgvMain.Rows.Add(strPrevTrayCode, "##", iLastQty.ToString(), iLastGoodQty.ToString(),
                                 iLastBadQty.ToString(), iTodayInQty.ToString(), iTodayInGoodQty.ToString(),
                                 iTodayInBadQty.ToString(), iTodayOutQty.ToString(), iTodayOutGoodQty.ToString(),
                                 iTodayOutBadQty.ToString(), iTotalGoodQty.ToString(), iTotalBadQty.ToString(),
@@ -873,14 +873,14 @@ namespace IXNETEC
                                                 drResult[i]["actual_good_qty"].ToString(),
                                                 drResult[i]["actual_bad_qty"].ToString(), "0");
                     }
-                    strIDTemp2 = strIDTemp;
+                    strPrevTrayCode = strTrayCode;
 
                     // The last model has no following row to trigger its subtotal, so it is
                     // written here once the loop reaches the final row. When drResult is empty, no
                     // subtotal and no loop row is added at all.
                     if (i == drResult.Length - 1)
                     {
-                        this.dgvMain.Rows.Add(strIDTemp2, "##", iLastQty.ToString(), iLastGoodQty.ToString(),
+                        this.dgvMain.Rows.Add(strPrevTrayCode, "##", iLastQty.ToString(), iLastGoodQty.ToString(),
                             iLastBadQty.ToString(), iTodayInQty.ToString(), iTodayInGoodQty.ToString(),
                             iTodayInBadQty.ToString(), iTodayOutQty.ToString(), iTodayOutGoodQty.ToString(),
                             iTodayOutBadQty.ToString(), iTotalGoodQty.ToString(), iTotalBadQty.ToString(),
@@ -1092,7 +1092,7 @@ namespace IXNETEC
                 int iColumnCount = this.dgvMain.Columns.Count;
                 range = null;
                 int iTitleRow = 5;
-                int iDatabigRow = 0;
+                int iVisibleColumn = 0;
                 int i = 0;
 
                 // The first pass counts the visible columns so the title and data arrays match the
@@ -1101,19 +1101,19 @@ namespace IXNETEC
                 {
                     if (this.dgvMain.Columns[i].Visible)
                     {
-                        iDatabigRow++;
+                        iVisibleColumn++;
                     }
                 }
-                object[] oData = new object[iDatabigRow];
-                object[] oTitle = new object[iDatabigRow];
-                iDatabigRow = 0;
+                object[] oData = new object[iVisibleColumn];
+                object[] oTitle = new object[iVisibleColumn];
+                iVisibleColumn = 0;
 
                 for (i = 0; i < iColumnCount; i++)
                 {
                     if (this.dgvMain.Columns[i].Visible)
                     {
-                        oTitle[iDatabigRow] = this.dgvMain.Columns[i].HeaderText.Trim();
-                        iDatabigRow++;
+                        oTitle[iVisibleColumn] = this.dgvMain.Columns[i].HeaderText.Trim();
+                        iVisibleColumn++;
                     }
                 }
 
@@ -1134,15 +1134,15 @@ namespace IXNETEC
                     // Data starts on row 6, the row below the header on row 5, and each grid row
                     // takes one sheet row.
                     iTitleRow++;
-                    iDatabigRow = 0;
+                    iVisibleColumn = 0;
                     for (i = 0; i < iColumnCount; i++)
                     {
                         if (this.dgvMain.Columns[i].Visible)
                         {
                             // FormattedValue is used so the combo columns export display names
                             // such as 合计 rather than codes like "##".
-                            oData[iDatabigRow] = this.dgvMain.Rows[m].Cells[i].FormattedValue.ToString().Trim();
-                            iDatabigRow++;
+                            oData[iVisibleColumn] = this.dgvMain.Rows[m].Cells[i].FormattedValue.ToString().Trim();
+                            iVisibleColumn++;
                         }
                     }
                     range = worksheet.get_Range(strBeginColumn + iTitleRow.ToString().Trim(), strEndColumn + iTitleRow.ToString().Trim());
