@@ -474,13 +474,13 @@ namespace IXNETEC
             foreach (DataColumn dc in dtClientReturn.Columns)
                 dtClientReturnUnConfirm.Columns.Add(dc.ColumnName, dc.DataType);
 
-            DataRow[] drstr;
+            DataRow[] drsUnReturned;
             // Shipments with status below '3' are copied into a table with the same columns, so
             // the not-returned list can show them.
-            drstr = dtClientReturn.Select("mission_status<'3'");
-            if (drstr.Length > 0)
+            drsUnReturned = dtClientReturn.Select("mission_status<'3'");
+            if (drsUnReturned.Length > 0)
             {
-                foreach (DataRow dr in drstr)
+                foreach (DataRow dr in drsUnReturned)
                 {
                     DataRow drnew = dtClientReturnUnConfirm.NewRow();
                     foreach (DataColumn dc in dtClientReturnUnConfirm.Columns)
@@ -534,109 +534,109 @@ namespace IXNETEC
             strMySql += " ORDER BY  tray_code";
             DataTable dtClientCheckPrev = m_DataLayer.getQueryResult("ClientCheck", strMySql);
 
-            // dsSub carries two tables, "Detail" (one row per tray type) and "Main" (dealer
+            // dsCheck carries two tables, "Detail" (one row per tray type) and "Main" (dealer
             // totals). Every value is stored as text.
-            DataSet dsSub = new DataSet();
-            DataTable subDT = new DataTable("Detail");
-            subDT.Columns.Add(
+            DataSet dsCheck = new DataSet();
+            DataTable dtDetail = new DataTable("Detail");
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "project_code",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "checked_id",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "tray_code",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "last_in_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "last_return_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "last_handling_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "last_total_in_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "last_total_return_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "last_total_handling_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "this_in_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "this_return_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "this_handling_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "this_total_in_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "this_total_return_qty",
                     Type.GetType("System.String")
                 )
             );
 
-            subDT.Columns.Add(
+            dtDetail.Columns.Add(
                 new DataColumn(
                     "this_total_handling_qty",
                     Type.GetType("System.String")
@@ -747,7 +747,7 @@ namespace IXNETEC
                 int_sum_this_total_handling_qty += int_this_total_handling_qty;
 
 
-                DataRow drsub = subDT.NewRow();
+                DataRow drsub = dtDetail.NewRow();
                 drsub["project_code"] = m_DataLayer.CurrentUser.ProjectCode;
                 // The period id is written as "0" here. The ids are passed to IXNETECClientCheck
                 // separately.
@@ -766,9 +766,9 @@ namespace IXNETEC
                 drsub["this_total_return_qty"] = int_this_total_return_qty.ToString().Trim();
                 drsub["this_total_handling_qty"] = int_this_total_handling_qty.ToString().Trim();
 
-                subDT.Rows.Add(drsub);
+                dtDetail.Rows.Add(drsub);
             }
-            dsSub.Tables.Add(subDT);
+            dsCheck.Tables.Add(dtDetail);
 
             DataTable dtMain = new DataTable("Main");
             dtMain.Columns.Add(
@@ -960,11 +960,11 @@ namespace IXNETEC
             drmain["confirmed_by"] = "";
             drmain["confirmed_date"] = "";
             dtMain.Rows.Add(drmain);
-            dsSub.Tables.Add(dtMain);
+            dsCheck.Tables.Add(dtMain);
 
             // Saves the period. NewCheckedID is "0" for a fresh period, or the id of an
             // unconfirmed period being redone.
-            m_DataLayer.IXNETECClientCheck(ClientCode, PrevCheckedID, PrevCheckedNo, NewCheckedID, NewCheckedNo, dsSub);
+            m_DataLayer.IXNETECClientCheck(ClientCode, PrevCheckedID, PrevCheckedNo, NewCheckedID, NewCheckedNo, dsCheck);
         }
 
         #endregion

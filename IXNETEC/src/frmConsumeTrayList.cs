@@ -319,7 +319,7 @@ namespace IXNETEC
         /// </summary>
         private bool subSaveData()
         {
-          string strConsumetType, strTrayCode, strTrayType, strOwnerCode , strQty, strUnitFeeTxt, strTotalFeeTxt, strMethod, strConsumeDate, strRemark, strTempSql;
+          string strConsumeType, strTrayCode, strTrayType, strOwnerCode , strQty, strUnitFeeTxt, strTotalFeeTxt, strMethod, strConsumeDate, strRemark, strTempSql;
             int inReturn;
 
             if (cmbModel.SelectedIndex ==-1)
@@ -329,7 +329,7 @@ namespace IXNETEC
             }
 
             //提取信息
-            strConsumetType = cmbType.SelectedValue.ToString().Trim();
+            strConsumeType = cmbType.SelectedValue.ToString().Trim();
             strTrayCode = cmbModel.SelectedValue.ToString().Trim(); 
            
             strTrayType="";

@@ -576,7 +576,7 @@ namespace IXNETEC
         private bool subSaveData()
         {
             var strActual = txtActual.Text.Trim();
-            var strAjust = txtAdjust.Text.Trim();
+            var strAdjustQty = txtAdjust.Text.Trim();
             var strSurplus = txtSurplus.Text.Trim();
             var strDesc = txtRemark.Text.Trim().Replace("'", "''");
 
@@ -584,7 +584,7 @@ namespace IXNETEC
             long lngCheckedID;
             // All three quantities must parse as Int32 and the stock-take id as Int64, or nothing
             // is written and the dialog stays open.
-            if (!int.TryParse(strActual, out intCheck) || !int.TryParse(strAjust, out intCheck) ||
+            if (!int.TryParse(strActual, out intCheck) || !int.TryParse(strAdjustQty, out intCheck) ||
                 !int.TryParse(strSurplus, out intCheck) ||
                 !long.TryParse(strCheckedID, NumberStyles.Integer, CultureInfo.InvariantCulture, out lngCheckedID))
             {
@@ -595,7 +595,7 @@ namespace IXNETEC
             // values have single quotes doubled so they stay inside their literals.
             var strSql = "update ixnetec_inventory_detail set actual_qty=" + strActual +
                          ",surplus_qty=" + strSurplus +
-                         ",adjust_qty=" + strAjust +
+                         ",adjust_qty=" + strAdjustQty +
                          ",adjust_remark='" + strDesc +
                          "' where project_code= '" + (m_DataLayer.CurrentUser.ProjectCode ?? "").Replace("'", "''") +
                          "' and checked_id=" + lngCheckedID.ToString(CultureInfo.InvariantCulture) +

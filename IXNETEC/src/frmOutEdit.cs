@@ -1692,61 +1692,61 @@ namespace IXNETEC
                 txtSourceConfirmedBy.Text = drSelected[0]["source_confirmed_by"].ToString().Trim();
                 txtTargetConfirmedBy.Text = drSelected[0]["target_confirmed_by"].ToString().Trim();
 
-                string inputdate = drSelected[0]["inputted_date"].ToString().Trim();
-                string sourceconfdata = drSelected[0]["source_confirmed_date"].ToString().Trim();
-                string targetconfdata = drSelected[0]["target_confirmed_date"].ToString().Trim();
-                string returnconfdata = drSelected[0]["return_confirmed_date"].ToString().Trim();
-                string cltconfdata = drSelected[0]["client_confirmed_date"].ToString().Trim();
-                string finishconfdata = drSelected[0]["finish_confirmed_date"].ToString().Trim();
+                string strInputtedDate = drSelected[0]["inputted_date"].ToString().Trim();
+                string strSourceConfirmedDate = drSelected[0]["source_confirmed_date"].ToString().Trim();
+                string strTargetConfirmedDate = drSelected[0]["target_confirmed_date"].ToString().Trim();
+                string strReturnConfirmedDate = drSelected[0]["return_confirmed_date"].ToString().Trim();
+                string strClientConfirmedDate = drSelected[0]["client_confirmed_date"].ToString().Trim();
+                string strFinishConfirmedDate = drSelected[0]["finish_confirmed_date"].ToString().Trim();
 
 
-                if (inputdate != string.Empty)
+                if (strInputtedDate != string.Empty)
                 {
-                    inputdate = Convert.ToDateTime(inputdate).ToString(
+                    strInputtedDate = Convert.ToDateTime(strInputtedDate).ToString(
                     "yyyy年MM月dd日 HH:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo
                     );
                 }
 
-                if (sourceconfdata != string.Empty)
+                if (strSourceConfirmedDate != string.Empty)
                 {
-                    sourceconfdata = Convert.ToDateTime(sourceconfdata).ToString(
+                    strSourceConfirmedDate = Convert.ToDateTime(strSourceConfirmedDate).ToString(
                     "yyyy年MM月dd日 HH:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo
                     );
                 }
 
-                if (targetconfdata != string.Empty)
+                if (strTargetConfirmedDate != string.Empty)
                 {
-                    targetconfdata = Convert.ToDateTime(targetconfdata).ToString(
+                    strTargetConfirmedDate = Convert.ToDateTime(strTargetConfirmedDate).ToString(
                     "yyyy年MM月dd日 HH:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo
                     );
                 }
 
-                if (returnconfdata != string.Empty)
+                if (strReturnConfirmedDate != string.Empty)
                 {
-                    returnconfdata = Convert.ToDateTime(returnconfdata).ToString(
+                    strReturnConfirmedDate = Convert.ToDateTime(strReturnConfirmedDate).ToString(
                     "yyyy年MM月dd日 HH:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo
                     );
                 }
-                if (cltconfdata != string.Empty)
+                if (strClientConfirmedDate != string.Empty)
                 {
-                    cltconfdata = Convert.ToDateTime(cltconfdata).ToString(
+                    strClientConfirmedDate = Convert.ToDateTime(strClientConfirmedDate).ToString(
                     "yyyy年MM月dd日 HH:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo
                     );
                 }
-                if (finishconfdata != string.Empty)
+                if (strFinishConfirmedDate != string.Empty)
                 {
-                    finishconfdata = Convert.ToDateTime(finishconfdata).ToString(
+                    strFinishConfirmedDate = Convert.ToDateTime(strFinishConfirmedDate).ToString(
                     "yyyy年MM月dd日 HH:mm", System.Globalization.DateTimeFormatInfo.InvariantInfo
                     );
                 }
 
 
-                txtInputtedDate.Text = inputdate;
-                txtSourceConfirmedDate.Text = sourceconfdata;
-                txtTargetConfirmedDate.Text = targetconfdata;
-                txtReturnConfirmedDate.Text = returnconfdata;
-                txtClientConfirmedDate.Text = cltconfdata;
-                txtFinishConfirmedDate.Text = finishconfdata;
+                txtInputtedDate.Text = strInputtedDate;
+                txtSourceConfirmedDate.Text = strSourceConfirmedDate;
+                txtTargetConfirmedDate.Text = strTargetConfirmedDate;
+                txtReturnConfirmedDate.Text = strReturnConfirmedDate;
+                txtClientConfirmedDate.Text = strClientConfirmedDate;
+                txtFinishConfirmedDate.Text = strFinishConfirmedDate;
 
 
                 txtSendQty.Text = drSelected[0]["send_qty"].ToString().Trim();
@@ -2010,7 +2010,6 @@ namespace IXNETEC
 
                 string[] strSQL = new string[dgvMain.Rows.Count + 2];
                 //更改抬头
-                string singlstrOutID = txtOutID.Text.Trim();
                 strSQL[0] = @"update ixnetec_out set " + 
                            @"temp_no='" + SqlText(drOut["temp_no"].ToString()) +"'," +
                            @"order_no='" + SqlText(drOut["order_no"].ToString()) +"'," +
@@ -2042,15 +2041,15 @@ namespace IXNETEC
                 }
 
                 strSQL[0] = strSQL[0] +
-                           @" where project_code= '"+ m_DataLayer.CurrentUser.ProjectCode + @"' and out_id='"+SqlText(singlstrOutID)+"'";
+                           @" where project_code= '"+ m_DataLayer.CurrentUser.ProjectCode + @"' and out_id='"+SqlText(strOutID)+"'";
 
-                strSQL[1] = @"delete from ixnetec_out_tray where project_code= '"+ m_DataLayer.CurrentUser.ProjectCode + @"' and out_id='"+SqlText(singlstrOutID)+"'";
+                strSQL[1] = @"delete from ixnetec_out_tray where project_code= '"+ m_DataLayer.CurrentUser.ProjectCode + @"' and out_id='"+SqlText(strOutID)+"'";
 
                 for (int i = 0; i < dgvMain.Rows.Count; i++)
                 {
                     strSQL[i + 2] = @"insert into ixnetec_out_tray(project_code,out_id,seq_no,send_return,owner_code,tray_code,tray_model,tray_qty,received_qty,good_qty,bad_qty,cargo_remark) "
                     + @"values('"+ m_DataLayer.CurrentUser.ProjectCode + @"','"
-                    + SqlText(singlstrOutID) + @"','"
+                    + SqlText(strOutID) + @"','"
                     + (i + 1).ToString() + @"','"
                     + SqlText(dgvMain.Rows[i].Cells["dgvcSendReturn"].Value.ToString()) + @"','"
                     + SqlText(dgvMain.Rows[i].Cells["dgvcOwner"].Value.ToString()) + @"','"
