@@ -2315,8 +2315,8 @@ namespace IXNETEC
                 System.Data.DataTable dt = m_DataLayer.getQueryResult("", "select * from ixnetec_company_configure where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='" + subEscapeSql(strCompanyCode) + "' order by company_code");
 
 
-                frmOutTray tray = new frmOutTray(m_DataLayer, dtTray, dtCompany, dt, strItem1, BrineLin.OperateType.NEW);
-				if(tray.ShowDialog()==System.Windows.Forms.DialogResult.OK)
+                frmOutTray frmOT = new frmOutTray(m_DataLayer, dtTray, dtCompany, dt, strItem1, BrineLin.OperateType.NEW);
+				if(frmOT.ShowDialog()==System.Windows.Forms.DialogResult.OK)
 				{
 					// A tray model may appear on only one "R" line. A matching "S" line does not
 					// count as a duplicate.
@@ -2325,7 +2325,7 @@ namespace IXNETEC
 					{	
 						if(dgvMain.Rows[i].Cells["dgvcModel"].Value!=null)
 						{
-							if(tray.strItem[3]==dgvMain.Rows[i].Cells["dgvcModel"].Value.ToString().Trim()&&dgvMain.Rows[i].Cells["dgvcSendReturn"].Value.ToString().Trim()=="R")
+							if(frmOT.strItem[3]==dgvMain.Rows[i].Cells["dgvcModel"].Value.ToString().Trim()&&dgvMain.Rows[i].Cells["dgvcSendReturn"].Value.ToString().Trim()=="R")
 							{
 								blExists=true;
 								break;
@@ -2337,7 +2337,7 @@ namespace IXNETEC
 					{
                         // The sequence number is one more than the current row count, and received
                         // starts equal to the quantity.
-                        dgvMain.Rows.Add(dgvMain.Rows.Count + 1, "R", tray.strItem[2], tray.strItem[3], tray.strItem[4], tray.strItem[4], tray.txtGoodQty.Text.Trim(), tray.txtBadQty.Text.Trim(), tray.strItem[5], "0");
+                        dgvMain.Rows.Add(dgvMain.Rows.Count + 1, "R", frmOT.strItem[2], frmOT.strItem[3], frmOT.strItem[4], frmOT.strItem[4], frmOT.txtGoodQty.Text.Trim(), frmOT.txtBadQty.Text.Trim(), frmOT.strItem[5], "0");
 					}
 					else
 					{
@@ -2386,15 +2386,15 @@ namespace IXNETEC
                           dgvMain.CurrentRow.Cells["dgvcBadQty"].Value.ToString().Trim()
 								  };
                 System.Data.DataTable dt = m_DataLayer.getQueryResult("", "select * from ixnetec_company_configure where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='" + subEscapeSql(strCompanyCode) + "' order by company_code");
-				frmOutTray tray = new frmOutTray(m_DataLayer, dtTray, dtCompany, dt, strItem1, BrineLin.OperateType.MODIFY); 
-				if(tray.ShowDialog()==System.Windows.Forms.DialogResult.OK)
+				frmOutTray frmOT = new frmOutTray(m_DataLayer, dtTray, dtCompany, dt, strItem1, BrineLin.OperateType.MODIFY); 
+				if(frmOT.ShowDialog()==System.Windows.Forms.DialogResult.OK)
 				{
 					bool blExists=false;;
 					for (int i=0;i<dgvMain.Rows.Count;i++)
 					{	
 						if(dgvMain.Rows[i].Cells["dgvcModel"].Value!=null)
 						{
-							if(tray.strItem[3]==dgvMain.Rows[i].Cells["dgvcModel"].Value.ToString().Trim()&&dgvMain.Rows[i].Cells["dgvcSendReturn"].Value.ToString().Trim()=="R")
+							if(frmOT.strItem[3]==dgvMain.Rows[i].Cells["dgvcModel"].Value.ToString().Trim()&&dgvMain.Rows[i].Cells["dgvcSendReturn"].Value.ToString().Trim()=="R")
 							{
 								// The row being edited is skipped so keeping its own model does
 								// not count as a duplicate.
@@ -2409,14 +2409,14 @@ namespace IXNETEC
 					}
 					if(!blExists)
 					{
-						dgvMain.CurrentRow.Cells["dgvcOwner"].Value=tray.strItem[2];
-						dgvMain.CurrentRow.Cells["dgvcModel"].Value=tray.strItem[3];
-						dgvMain.CurrentRow.Cells["dgvcQty"].Value=tray.strItem[4];
+						dgvMain.CurrentRow.Cells["dgvcOwner"].Value=frmOT.strItem[2];
+						dgvMain.CurrentRow.Cells["dgvcModel"].Value=frmOT.strItem[3];
+						dgvMain.CurrentRow.Cells["dgvcQty"].Value=frmOT.strItem[4];
                         // Editing a quantity also resets the received count to the same number.
-                        dgvMain.CurrentRow.Cells["dgvcReceived"].Value = tray.strItem[4];
-                        dgvMain.CurrentRow.Cells["dgvcGoodQty"].Value = tray.strItem[6];
-                        dgvMain.CurrentRow.Cells["dgvcBadQty"].Value = tray.strItem[7];
-						dgvMain.CurrentRow.Cells["dgvcCargo"].Value=tray.strItem[5];
+                        dgvMain.CurrentRow.Cells["dgvcReceived"].Value = frmOT.strItem[4];
+                        dgvMain.CurrentRow.Cells["dgvcGoodQty"].Value = frmOT.strItem[6];
+                        dgvMain.CurrentRow.Cells["dgvcBadQty"].Value = frmOT.strItem[7];
+						dgvMain.CurrentRow.Cells["dgvcCargo"].Value=frmOT.strItem[5];
 					}
 					else
 					{
@@ -2483,8 +2483,8 @@ namespace IXNETEC
 			tbOutItem1.Columns.Add(new System.Data.DataColumn("return_qty", System.Type.GetType("System.String")));
 			tbOutItem1.Columns.Add(new System.Data.DataColumn("remark", System.Type.GetType("System.String")));
 			//data body
-            int intGCQty = 0, intGRQty = 0, intGWQty = 0;
-            string strGCRemark = "";
+            int intSendQty = 0, intReturnQty = 0, intReceivedQty = 0;
+            string strCargoRemark = "";
 			
 			System.Data.DataRow[] drList = dtTray.Select("tray_code<>''","tray_code");
 			for(int i=0;i<drList.Length;i++)
@@ -2497,10 +2497,10 @@ namespace IXNETEC
 					dr["send_return"] = "";
 					dr["tray_name"]= "塑料卡板";
 					dr["tray_model"]= drList[i]["tray_model"].ToString().Trim();
-					intGCQty=0;
-					intGWQty=0;
-					intGRQty=0;
-                    strGCRemark = "";
+					intSendQty=0;
+					intReceivedQty=0;
+					intReturnQty=0;
+                    strCargoRemark = "";
 
 
 					for (int j=0;j<dgvMain.Rows.Count;j++)
@@ -2510,49 +2510,49 @@ namespace IXNETEC
 						{
 							if(dgvMain.Rows[j].Cells["dgvcSendReturn"].Value.ToString().Trim()=="S")
 							{
-								intGCQty+=System.Convert.ToInt32(dgvMain.Rows[j].Cells["dgvcQty"].Value.ToString().Trim() );
-                                intGWQty+=System.Convert.ToInt32(dgvMain.Rows[j].Cells["dgvcReceived"].Value.ToString().Trim() );
+								intSendQty+=System.Convert.ToInt32(dgvMain.Rows[j].Cells["dgvcQty"].Value.ToString().Trim() );
+                                intReceivedQty+=System.Convert.ToInt32(dgvMain.Rows[j].Cells["dgvcReceived"].Value.ToString().Trim() );
                                 // When several S lines share a model, the remark from the last one
                                 // is used.
-                                strGCRemark=dgvMain.Rows[j].Cells["dgvcCargo"].Value.ToString().Trim();
+                                strCargoRemark=dgvMain.Rows[j].Cells["dgvcCargo"].Value.ToString().Trim();
 
 							}
 							else
 							{
-                                intGRQty += System.Convert.ToInt32(dgvMain.Rows[j].Cells["dgvcQty"].Value.ToString().Trim());
+                                intReturnQty += System.Convert.ToInt32(dgvMain.Rows[j].Cells["dgvcQty"].Value.ToString().Trim());
 							}
 
 						}
 					}
 					dr["tray_unit"] = "块";
-					if(intGCQty==0)
+					if(intSendQty==0)
 					{
 						dr["tray_qty"]="";
 					}
 					else
 					{
-						dr["tray_qty"]=intGCQty.ToString();
+						dr["tray_qty"]=intSendQty.ToString();
 					}
 
-					if(intGWQty==0)
+					if(intReceivedQty==0)
 					{
 						dr["received_qty"]="";
 					}
 					else
 					{
-						dr["received_qty"]=intGWQty.ToString();
+						dr["received_qty"]=intReceivedQty.ToString();
 					}
 
-					if(intGRQty==0)
+					if(intReturnQty==0)
 					{
 						dr["return_qty"]="";
 					}
 					else
 					{
-						dr["return_qty"]=intGRQty.ToString();
+						dr["return_qty"]=intReturnQty.ToString();
 					}
 
-                    dr["remark"]= strGCRemark;
+                    dr["remark"]= strCargoRemark;
 					tbOutItem1.Rows.Add(dr);
 
 				}
@@ -2614,54 +2614,54 @@ namespace IXNETEC
 			{
 				strInputtedBy=m_DataLayer.CurrentUser.UserName;
 			}
-			Microsoft.Reporting.WinForms.ReportParameter parameter1 = new Microsoft.Reporting.WinForms.ReportParameter("rpTitle", strCompanyFullName);
-            Microsoft.Reporting.WinForms.ReportParameter parameter2 = new Microsoft.Reporting.WinForms.ReportParameter("rpSourceCode", strSourceCode);
-            Microsoft.Reporting.WinForms.ReportParameter parameter3 = new Microsoft.Reporting.WinForms.ReportParameter("rpSourceName", strSourceName);
-			Microsoft.Reporting.WinForms.ReportParameter parameter4 = new Microsoft.Reporting.WinForms.ReportParameter("rpTargetCode", strTargetCode);
-			Microsoft.Reporting.WinForms.ReportParameter parameter5 = new Microsoft.Reporting.WinForms.ReportParameter("rpTargetName", strTargetName);
-			Microsoft.Reporting.WinForms.ReportParameter parameter6 = new Microsoft.Reporting.WinForms.ReportParameter("rpOutID", strOutID);
-            Microsoft.Reporting.WinForms.ReportParameter parameter7 = new Microsoft.Reporting.WinForms.ReportParameter("rpOrderNo", strOrderNo);
+			Microsoft.Reporting.WinForms.ReportParameter rpTitle = new Microsoft.Reporting.WinForms.ReportParameter("rpTitle", strCompanyFullName);
+            Microsoft.Reporting.WinForms.ReportParameter rpSourceCode = new Microsoft.Reporting.WinForms.ReportParameter("rpSourceCode", strSourceCode);
+            Microsoft.Reporting.WinForms.ReportParameter rpSourceName = new Microsoft.Reporting.WinForms.ReportParameter("rpSourceName", strSourceName);
+			Microsoft.Reporting.WinForms.ReportParameter rpTargetCode = new Microsoft.Reporting.WinForms.ReportParameter("rpTargetCode", strTargetCode);
+			Microsoft.Reporting.WinForms.ReportParameter rpTargetName = new Microsoft.Reporting.WinForms.ReportParameter("rpTargetName", strTargetName);
+			Microsoft.Reporting.WinForms.ReportParameter rpOutID = new Microsoft.Reporting.WinForms.ReportParameter("rpOutID", strOutID);
+            Microsoft.Reporting.WinForms.ReportParameter rpOrderNo = new Microsoft.Reporting.WinForms.ReportParameter("rpOrderNo", strOrderNo);
 			// The report's transport-number parameter is filled from the dispatch number, not the
 			// transport number.
-			Microsoft.Reporting.WinForms.ReportParameter parameter8 = new Microsoft.Reporting.WinForms.ReportParameter("rpTransportNo", strDispatchNo);
-			Microsoft.Reporting.WinForms.ReportParameter parameter9 = new Microsoft.Reporting.WinForms.ReportParameter("rpVehicleNo", strVehicleNo);
-			Microsoft.Reporting.WinForms.ReportParameter parameter10 = new Microsoft.Reporting.WinForms.ReportParameter("rpDriverName", strDriverName);
-			Microsoft.Reporting.WinForms.ReportParameter parameter11 = new Microsoft.Reporting.WinForms.ReportParameter("rpOperateDate", strOperateDate);
-			Microsoft.Reporting.WinForms.ReportParameter parameter12 = new Microsoft.Reporting.WinForms.ReportParameter("rpPrintedBy", m_DataLayer.CurrentUser.UserName);
+			Microsoft.Reporting.WinForms.ReportParameter rpTransportNo = new Microsoft.Reporting.WinForms.ReportParameter("rpTransportNo", strDispatchNo);
+			Microsoft.Reporting.WinForms.ReportParameter rpVehicleNo = new Microsoft.Reporting.WinForms.ReportParameter("rpVehicleNo", strVehicleNo);
+			Microsoft.Reporting.WinForms.ReportParameter rpDriverName = new Microsoft.Reporting.WinForms.ReportParameter("rpDriverName", strDriverName);
+			Microsoft.Reporting.WinForms.ReportParameter rpOperateDate = new Microsoft.Reporting.WinForms.ReportParameter("rpOperateDate", strOperateDate);
+			Microsoft.Reporting.WinForms.ReportParameter rpPrintedBy = new Microsoft.Reporting.WinForms.ReportParameter("rpPrintedBy", m_DataLayer.CurrentUser.UserName);
 			string strGrandTotalQty="";
 			if(intGrandTotalQty>0)
 			{
 				strGrandTotalQty=intGrandTotalQty.ToString();
 			}
-			Microsoft.Reporting.WinForms.ReportParameter parameter13 = new Microsoft.Reporting.WinForms.ReportParameter("rpTotalQty", strGrandTotalQty);
+			Microsoft.Reporting.WinForms.ReportParameter rpTotalQty = new Microsoft.Reporting.WinForms.ReportParameter("rpTotalQty", strGrandTotalQty);
 			string strGrandTotalReturnQty="";
 			if(intGrandTotalReturnQty>0)
 			{
 				strGrandTotalReturnQty=intGrandTotalReturnQty.ToString();
 			}
-			Microsoft.Reporting.WinForms.ReportParameter parameter14 = new Microsoft.Reporting.WinForms.ReportParameter("rpTotalReturnQty", strGrandTotalReturnQty);
+			Microsoft.Reporting.WinForms.ReportParameter rpTotalReturnQty = new Microsoft.Reporting.WinForms.ReportParameter("rpTotalReturnQty", strGrandTotalReturnQty);
 
-            Microsoft.Reporting.WinForms.ReportParameter parameter15 = new Microsoft.Reporting.WinForms.ReportParameter("rpInputtedBy", strInputtedBy);
-			Microsoft.Reporting.WinForms.ReportParameter[] p2 = 
+            Microsoft.Reporting.WinForms.ReportParameter rpInputtedBy = new Microsoft.Reporting.WinForms.ReportParameter("rpInputtedBy", strInputtedBy);
+			Microsoft.Reporting.WinForms.ReportParameter[] rpLists = 
 			{
-			   parameter1,  
-			   parameter2,  
-			   parameter3,  
-			   parameter4,  
-			   parameter5,  
-			   parameter6,  
-			   parameter7,  
-			   parameter8,  
-			   parameter9,  
-			   parameter10,
-			   parameter11,
-			   parameter12,
-			   parameter13,
-			   parameter14,
-			   parameter15,
+			   rpTitle,  
+			   rpSourceCode,  
+			   rpSourceName,  
+			   rpTargetCode,  
+			   rpTargetName,  
+			   rpOutID,  
+			   rpOrderNo,  
+			   rpTransportNo,  
+			   rpVehicleNo,  
+			   rpDriverName,
+			   rpOperateDate,
+			   rpPrintedBy,
+			   rpTotalQty,
+			   rpTotalReturnQty,
+			   rpInputtedBy,
 			};
 			string strDataName="dsReport_dtOutItem";
-            frmCRViewer frmCR = new frmCRViewer("IXNETEC.rptOut.rdlc", dsReport, strDataName, p2, 0);
+            frmCRViewer frmCR = new frmCRViewer("IXNETEC.rptOut.rdlc", dsReport, strDataName, rpLists, 0);
 
 			frmCR.Show();
 		}
@@ -2795,23 +2795,23 @@ namespace IXNETEC
                 {
                     // Receipt updates the order and adds the sent total to the current user's
                     // company in_qty, in one batch.
-                    string[] s3 = { strSql, "update ixnetec_company_configure set in_qty=in_qty+" + intTotalOutQty + " where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='" + subEscapeSql(m_DataLayer.CurrentUser.CompanyCode) + "'" };
-                    intCount = m_DataLayer.subExecuteSQLArray("", s3);
+                    string[] strSQLArray = { strSql, "update ixnetec_company_configure set in_qty=in_qty+" + intTotalOutQty + " where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='" + subEscapeSql(m_DataLayer.CurrentUser.CompanyCode) + "'" };
+                    intCount = m_DataLayer.subExecuteSQLArray("", strSQLArray);
                 }
                 else if (strOutStatus == "2")
                 {
-                    string[] s3 = { strSql, "" };
+                    string[] strSQLArray = { strSql, "" };
                     // Transport type "5" sends a statement that leaves out_qty unchanged, so the
                     // two-statement batch keeps its shape.
                     if (cmbInOutType.SelectedValue.ToString() != "5")
                     {
-                        s3[1] = "update ixnetec_company_configure set out_qty=out_qty+" + intTotalReturnQty + " where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='CA56'";
+                        strSQLArray[1] = "update ixnetec_company_configure set out_qty=out_qty+" + intTotalReturnQty + " where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='CA56'";
                     }
                     else
                     {
-                        s3[1] = "update ixnetec_company_configure set out_qty=out_qty where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='CA56'";
+                        strSQLArray[1] = "update ixnetec_company_configure set out_qty=out_qty where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='CA56'";
                     }
-                    intCount = m_DataLayer.subExecuteSQLArray("", s3);
+                    intCount = m_DataLayer.subExecuteSQLArray("", strSQLArray);
                 }
                 else
                 {
@@ -2914,15 +2914,15 @@ namespace IXNETEC
 										  dgvMain.CurrentRow.Cells["dgvcBadQty"].Value.ToString().Trim()
 									  };
                     System.Data.DataTable dt = m_DataLayer.getQueryResult("", "select * from ixnetec_company_configure where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='" + subEscapeSql(strCompanyCode) + "' order by company_code");
-					frmOutTray tray = new frmOutTray(m_DataLayer, dtTray, dtCompany, dt, strItem1, BrineLin.OperateType.MODIFY);
-					if(tray.ShowDialog()==System.Windows.Forms.DialogResult.OK)
+					frmOutTray frmOT = new frmOutTray(m_DataLayer, dtTray, dtCompany, dt, strItem1, BrineLin.OperateType.MODIFY);
+					if(frmOT.ShowDialog()==System.Windows.Forms.DialogResult.OK)
 					{
 						bool blExists=false;;
 						for (int i=0;i<dgvMain.Rows.Count;i++)
 						{	
 							if(dgvMain.Rows[i].Cells["dgvcModel"].Value!=null)
 							{
-								if(tray.strItem[3]==dgvMain.Rows[i].Cells["dgvcModel"].Value.ToString().Trim()&&dgvMain.Rows[i].Cells["dgvcSendReturn"].Value.ToString().Trim()=="R")
+								if(frmOT.strItem[3]==dgvMain.Rows[i].Cells["dgvcModel"].Value.ToString().Trim()&&dgvMain.Rows[i].Cells["dgvcSendReturn"].Value.ToString().Trim()=="R")
 								{
 									if(dgvMain.CurrentRow.Index!=i)
 									{
@@ -2935,13 +2935,13 @@ namespace IXNETEC
 						}
 						if(!blExists)
 						{
-							dgvMain.CurrentRow.Cells["dgvcOwner"].Value=tray.strItem[2];
-							dgvMain.CurrentRow.Cells["dgvcModel"].Value=tray.strItem[3];
-							dgvMain.CurrentRow.Cells["dgvcQty"].Value=tray.strItem[4];
-							dgvMain.CurrentRow.Cells["dgvcReceived"].Value=tray.strItem[4];
-							dgvMain.CurrentRow.Cells["dgvcGoodQty"].Value=tray.strItem[6];
-							dgvMain.CurrentRow.Cells["dgvcBadQty"].Value=tray.strItem[7];
-							dgvMain.CurrentRow.Cells["dgvcCargo"].Value=tray.strItem[5];
+							dgvMain.CurrentRow.Cells["dgvcOwner"].Value=frmOT.strItem[2];
+							dgvMain.CurrentRow.Cells["dgvcModel"].Value=frmOT.strItem[3];
+							dgvMain.CurrentRow.Cells["dgvcQty"].Value=frmOT.strItem[4];
+							dgvMain.CurrentRow.Cells["dgvcReceived"].Value=frmOT.strItem[4];
+							dgvMain.CurrentRow.Cells["dgvcGoodQty"].Value=frmOT.strItem[6];
+							dgvMain.CurrentRow.Cells["dgvcBadQty"].Value=frmOT.strItem[7];
+							dgvMain.CurrentRow.Cells["dgvcCargo"].Value=frmOT.strItem[5];
 						}
 						else
 						{
