@@ -424,15 +424,15 @@ namespace IXNETEC
                 return;
             }
 
-            DataRow[] drwBefore;
+            DataRow[] drwSelected;
 
             // The shipment comes from strSelectedID, which CellEnter maintains, not from the
             // current row itself. Lines are passed in seq_no order.
-            drwBefore = dtOutbound.Select("out_id='" + strSelectedID + "'", "seq_no");
+            drwSelected = dtOutbound.Select("out_id='" + strSelectedID + "'", "seq_no");
 
-            if (drwBefore.Length > 0)
+            if (drwSelected.Length > 0)
             {
-                frmOut FrmOut = new frmOut(m_DataLayer, OperateType.DEFAULT, strSelectedID, drwBefore, dsConfigure);
+                frmOut FrmOut = new frmOut(m_DataLayer, OperateType.DEFAULT, strSelectedID, drwSelected, dsConfigure);
                 FrmOut.ShowDialog();
             }
         }
@@ -444,30 +444,30 @@ namespace IXNETEC
             }
             else
             {
-                DataRow[] drwBefore;
-                drwBefore = dtOutbound.Select("out_id='" + strSelectedID + "'", "seq_no");
-                if (drwBefore.Length > 0)
+                DataRow[] drwSelected;
+                drwSelected = dtOutbound.Select("out_id='" + strSelectedID + "'", "seq_no");
+                if (drwSelected.Length > 0)
                 {
                     // Receipt can be confirmed only while the first line of the shipment has
                     // status "1". Any other status shows an error and opens nothing.
-                    if (drwBefore[0]["mission_status"].ToString().Trim() != "1")
+                    if (drwSelected[0]["mission_status"].ToString().Trim() != "1")
                     {
                         MessageBox.Show("只有发货方确认后，才能做收货方确认！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    frmOut frmR = new frmOut(m_DataLayer, OperateType.CONFIRM, strSelectedID, drwBefore, dsConfigure);
+                    frmOut frmR = new frmOut(m_DataLayer, OperateType.CONFIRM, strSelectedID, drwSelected, dsConfigure);
                     DialogResult drt = frmR.ShowDialog();
                     // OK means the whole shipment was confirmed. Every tray line is set to status
                     // "2" in the local table, so the list reflects the change without a new query.
                     if (drt == DialogResult.OK)
                     {
-                        for (int i = 0; i < drwBefore.Length; i++)
+                        for (int i = 0; i < drwSelected.Length; i++)
                         {
-                            drwBefore[i].BeginEdit();
-                            drwBefore[i]["mission_status"] = "2";
-                            drwBefore[i]["target_confirmed_by"] = m_DataLayer.CurrentUser.UserName;
-                            drwBefore[i]["target_confirmed_date"] = System.DateTime.Now.ToShortDateString();
-                            drwBefore[i].EndEdit();
+                            drwSelected[i].BeginEdit();
+                            drwSelected[i]["mission_status"] = "2";
+                            drwSelected[i]["target_confirmed_by"] = m_DataLayer.CurrentUser.UserName;
+                            drwSelected[i]["target_confirmed_date"] = System.DateTime.Now.ToShortDateString();
+                            drwSelected[i].EndEdit();
                         }
                         // The refresh that follows rebuilds every row from dtOutbound, which
                         // already holds status "2".
@@ -476,13 +476,13 @@ namespace IXNETEC
                     }
                     else if (drt == DialogResult.Yes)
                     {
-                        for (int i = 0; i < drwBefore.Length; i++)
+                        for (int i = 0; i < drwSelected.Length; i++)
                         {
-                            if (drwBefore[i]["tray_code"].ToString().Trim() == frmR.strSelectedTray)
+                            if (drwSelected[i]["tray_code"].ToString().Trim() == frmR.strSelectedTray)
                             {
-                                drwBefore[i].BeginEdit();
-                                drwBefore[i]["received_qty"] = frmR.strNewReceivedQty;
-                                drwBefore[i].EndEdit();
+                                drwSelected[i].BeginEdit();
+                                drwSelected[i]["received_qty"] = frmR.strNewReceivedQty;
+                                drwSelected[i].EndEdit();
                             }
                         }
                         subDGVRefresh();
@@ -566,7 +566,7 @@ namespace IXNETEC
                 //列数
                 int intColumns = dgvMain.Columns.Count;
                 //titile
-                Excel.Range Range = null;
+                Excel.Range rowRange = null;
                 int intRowCount = 5;
                 int j = 0;
                 int k = 0;
@@ -593,12 +593,12 @@ namespace IXNETEC
                 string strStart = "A";
                 string strEnd = subColumnName(oRowTitle.Length);
                 // Headers go on sheet row 5, and data starts at row 6, one sheet row per grid row.
-                Range = xSheet.get_Range(strStart + intRowCount.ToString().Trim(), strEnd + intRowCount.ToString().Trim());
-                Range.Font.Size = 10;
-                Range.Value2 = oRowTitle;
-                Range.Font.Bold = true;
-                Range.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
-                Range.Borders.LineStyle = 1;
+                rowRange = xSheet.get_Range(strStart + intRowCount.ToString().Trim(), strEnd + intRowCount.ToString().Trim());
+                rowRange.Font.Size = 10;
+                rowRange.Value2 = oRowTitle;
+                rowRange.Font.Bold = true;
+                rowRange.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
+                rowRange.Borders.LineStyle = 1;
                 for (int l = 0; l < dgvMain.Rows.Count; l++)
                 {
                     intRowCount++;
@@ -613,11 +613,11 @@ namespace IXNETEC
                             j++;
                         }
                     }
-                    Range = xSheet.get_Range(strStart + intRowCount.ToString().Trim(), strEnd + intRowCount.ToString().Trim());
-                    Range.Font.Size = 9;
-                    Range.Value2 = oRow;
-                    Range.Font.Bold = false;
-                    Range.Borders.LineStyle = 1;
+                    rowRange = xSheet.get_Range(strStart + intRowCount.ToString().Trim(), strEnd + intRowCount.ToString().Trim());
+                    rowRange.Font.Size = 9;
+                    rowRange.Value2 = oRow;
+                    rowRange.Font.Bold = false;
+                    rowRange.Borders.LineStyle = 1;
                 }
             }
             Cursor = Cursors.Default;

@@ -339,17 +339,17 @@ namespace IXNETEC
 
         private void tbtnEdit_Click(object sender, EventArgs e)
         {
-            DataRow[] drwBefore = subSelectedRows();
-            if (drwBefore == null || drwBefore.Length == 0)
+            DataRow[] drwSelected = subSelectedRows();
+            if (drwSelected == null || drwSelected.Length == 0)
             {
                 return;
             }
-            if (drwBefore[0]["mission_status"].ToString().Trim() != "0")
+            if (drwSelected[0]["mission_status"].ToString().Trim() != "0")
             {
                 MessageBox.Show("只有录入状态的出库单才能修改！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            frmOut frmEdit = new frmOut(m_DataLayer, OperateType.MODIFY, strCurrentID, drwBefore, dsConfigure);
+            frmOut frmEdit = new frmOut(m_DataLayer, OperateType.MODIFY, strCurrentID, drwSelected, dsConfigure);
             if (frmEdit.ShowDialog() == DialogResult.OK)
             {
                 tbtnSearch_Click(null, null);
@@ -358,18 +358,18 @@ namespace IXNETEC
 
         private void tbtnConfirm_Click(object sender, EventArgs e)
         {
-            DataRow[] drwBefore = subSelectedRows();
-            if (drwBefore == null || drwBefore.Length == 0)
+            DataRow[] drwSelected = subSelectedRows();
+            if (drwSelected == null || drwSelected.Length == 0)
             {
                 return;
             }
             // 发货确认只对录入状态的单；其他状态在 frmOut 的确认是收货方、完成的确认
-            if (drwBefore[0]["mission_status"].ToString().Trim() != "0")
+            if (drwSelected[0]["mission_status"].ToString().Trim() != "0")
             {
                 MessageBox.Show("只有录入状态的出库单才能做发货确认！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            frmOut frmConfirm = new frmOut(m_DataLayer, OperateType.CONFIRM, strCurrentID, drwBefore, dsConfigure);
+            frmOut frmConfirm = new frmOut(m_DataLayer, OperateType.CONFIRM, strCurrentID, drwSelected, dsConfigure);
             if (frmConfirm.ShowDialog() == DialogResult.OK)
             {
                 tbtnSearch_Click(null, null);
@@ -381,23 +381,23 @@ namespace IXNETEC
         /// </summary>
         private void tbtnView_Click(object sender, EventArgs e)
         {
-            DataRow[] drwBefore = subSelectedRows();
-            if (drwBefore == null || drwBefore.Length == 0)
+            DataRow[] drwSelected = subSelectedRows();
+            if (drwSelected == null || drwSelected.Length == 0)
             {
                 return;
             }
-            frmOut frmView = new frmOut(m_DataLayer, OperateType.DEFAULT, strCurrentID, drwBefore, dsConfigure);
+            frmOut frmView = new frmOut(m_DataLayer, OperateType.DEFAULT, strCurrentID, drwSelected, dsConfigure);
             frmView.ShowDialog();
         }
 
         private void tbtnDelete_Click(object sender, EventArgs e)
         {
-            DataRow[] drwBefore = subSelectedRows();
-            if (drwBefore == null || drwBefore.Length == 0)
+            DataRow[] drwSelected = subSelectedRows();
+            if (drwSelected == null || drwSelected.Length == 0)
             {
                 return;
             }
-            if (drwBefore[0]["mission_status"].ToString().Trim() != "0")
+            if (drwSelected[0]["mission_status"].ToString().Trim() != "0")
             {
                 MessageBox.Show("只有录入状态的出库单才能作废！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -448,7 +448,7 @@ namespace IXNETEC
                 //列数
                 int intColumns = dgvMain.Columns.Count;
                 //titile
-                Excel.Range Range = null;
+                Excel.Range rowRange = null;
                 int intRowCount = 5;
                 int j = 0;
                 int k = 0;
@@ -472,12 +472,12 @@ namespace IXNETEC
                 }
                 string strStart = "A";
                 string strEnd = "L";
-                Range = xSheet.get_Range(strStart + intRowCount.ToString().Trim(), strEnd + intRowCount.ToString().Trim());
-                Range.Font.Size = 10;
-                Range.Value2 = oRowTitle;
-                Range.Font.Bold = true;
-                Range.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
-                Range.Borders.LineStyle = 1;
+                rowRange = xSheet.get_Range(strStart + intRowCount.ToString().Trim(), strEnd + intRowCount.ToString().Trim());
+                rowRange.Font.Size = 10;
+                rowRange.Value2 = oRowTitle;
+                rowRange.Font.Bold = true;
+                rowRange.Rows.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
+                rowRange.Borders.LineStyle = 1;
                 for (int l = 0; l < dgvMain.Rows.Count; l++)
                 {
                     intRowCount++;
@@ -491,11 +491,11 @@ namespace IXNETEC
                             j++;
                         }
                     }
-                    Range = xSheet.get_Range(strStart + intRowCount.ToString().Trim(), strEnd + intRowCount.ToString().Trim());
-                    Range.Font.Size = 9;
-                    Range.Value2 = oRow;
-                    Range.Font.Bold = false;
-                    Range.Borders.LineStyle = 1;
+                    rowRange = xSheet.get_Range(strStart + intRowCount.ToString().Trim(), strEnd + intRowCount.ToString().Trim());
+                    rowRange.Font.Size = 9;
+                    rowRange.Value2 = oRow;
+                    rowRange.Font.Bold = false;
+                    rowRange.Borders.LineStyle = 1;
                 }
             }
             Cursor = Cursors.Default;
