@@ -2879,79 +2879,14 @@ namespace IXNETEC
         }
 
         /// <summary>
-        /// Edits a return line in NEW or MODIFY mode, like btnEdit_Click. The item array here holds
-        /// eight entries, and good and bad quantities are written back.
+        /// Edits a return line in NEW or MODIFY mode, the same way as btnEdit_Click.
         /// </summary>
         private void dgvMain_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
 			if(intOperateType==BrineLin.OperateType.NEW||intOperateType==BrineLin.OperateType.MODIFY)
 			{
-				if(dgvMain.CurrentRow!=null)
-				{
-                    if (dgvMain.CurrentRow.Cells["dgvcSendReturn"].Value.ToString().Trim() == "S")
-                    {
-                        System.Windows.Forms.MessageBox.Show("不能更改发货数据！", "错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                        return;
-                    }
-                    string strCompanyCode = "";
-                    if (cmbTargetType.SelectedValue.ToString().Trim() == "C")
-                    {
-                        strCompanyCode = "CA56";
-                    }
-                    else
-                    {
-                        strCompanyCode = cmbTarget.SelectedValue.ToString().Trim();
-                    }
-
-					string[] strItem1={
-										  strCompanyCode,
-										  "R",
-										  dgvMain.CurrentRow.Cells["dgvcOwner"].Value.ToString().Trim(),
-										  dgvMain.CurrentRow.Cells["dgvcModel"].Value.ToString().Trim(),
-										  dgvMain.CurrentRow.Cells["dgvcQty"].Value.ToString().Trim(),
-										  dgvMain.CurrentRow.Cells["dgvcCargo"].Value.ToString().Trim(),
-										  dgvMain.CurrentRow.Cells["dgvcGoodQty"].Value.ToString().Trim(),
-										  dgvMain.CurrentRow.Cells["dgvcBadQty"].Value.ToString().Trim()
-									  };
-                    System.Data.DataTable dt = m_DataLayer.getQueryResult("", "select * from ixnetec_company_configure where project_code= '" + subEscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and company_code='" + subEscapeSql(strCompanyCode) + "' order by company_code");
-					frmOutTray frmOT = new frmOutTray(m_DataLayer, dtTray, dtCompany, dt, strItem1, BrineLin.OperateType.MODIFY);
-					if(frmOT.ShowDialog()==System.Windows.Forms.DialogResult.OK)
-					{
-						bool blExists=false;;
-						for (int i=0;i<dgvMain.Rows.Count;i++)
-						{	
-							if(dgvMain.Rows[i].Cells["dgvcModel"].Value!=null)
-							{
-								if(frmOT.strItem[3]==dgvMain.Rows[i].Cells["dgvcModel"].Value.ToString().Trim()&&dgvMain.Rows[i].Cells["dgvcSendReturn"].Value.ToString().Trim()=="R")
-								{
-									if(dgvMain.CurrentRow.Index!=i)
-									{
-										blExists=true;
-										break;
-									}
-								}						
-
-							}
-						}
-						if(!blExists)
-						{
-							dgvMain.CurrentRow.Cells["dgvcOwner"].Value=frmOT.strItem[2];
-							dgvMain.CurrentRow.Cells["dgvcModel"].Value=frmOT.strItem[3];
-							dgvMain.CurrentRow.Cells["dgvcQty"].Value=frmOT.strItem[4];
-							dgvMain.CurrentRow.Cells["dgvcReceived"].Value=frmOT.strItem[4];
-							dgvMain.CurrentRow.Cells["dgvcGoodQty"].Value=frmOT.strItem[6];
-							dgvMain.CurrentRow.Cells["dgvcBadQty"].Value=frmOT.strItem[7];
-							dgvMain.CurrentRow.Cells["dgvcCargo"].Value=frmOT.strItem[5];
-						}
-						else
-						{
-							System.Windows.Forms.MessageBox.Show("选择卡板不能重复！","错误",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
-						}
-
-					}
-				}
+				btnEdit_Click(sender, EventArgs.Empty);
 			}
-
         }
  
     }
