@@ -75,6 +75,9 @@ namespace IXNETEC
             string strSQL = "select * from ixnetec_ca_check where project_code= '" + EscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and checked_no='" + strCheckDate + "'";
             DataTable dtThisCheck = m_DataLayer.getQueryResult("", strSQL);
             strCheckedID = "";
+            //取得最后对帐期号数据
+            strSQL = "select top 1 * from ixnetec_ca_check where project_code= '" + EscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and checked_no<'" + strCheckDate + "' order by checked_id desc";
+            dtLastCheck = m_DataLayer.getQueryResult("", strSQL);
             if (dtThisCheck.Rows.Count > 0)
             {
                 // Any status other than "0" means both sides have confirmed, and such a record is
@@ -93,15 +96,10 @@ namespace IXNETEC
                 // Re-checking keeps the existing record's id so subSaveData updates that row
                 // instead of inserting a second one for the same day.
                 strCheckedID = dtThisCheck.Rows[0]["checked_id"].ToString().Trim();
-                strSQL = "select top 1 * from ixnetec_ca_check where project_code= '" + EscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and checked_no<'" + strCheckDate + "' order by checked_id desc";
-                dtLastCheck = m_DataLayer.getQueryResult("", strSQL);
                 strPrevCheckedID = dtLastCheck.Rows.Count > 0 ? dtLastCheck.Rows[0]["checked_id"].ToString().Trim() : "";
             }
             else
             {
-                //取得最后对帐期号数据
-                strSQL = "select top 1 * from ixnetec_ca_check where project_code= '" + EscapeSql(m_DataLayer.CurrentUser.ProjectCode) + "' and checked_no<'" + strCheckDate + "' order by checked_id desc";
-                dtLastCheck = m_DataLayer.getQueryResult("", strSQL);
                 if (dtLastCheck.Rows.Count > 0)
                 {
                     string sLastDate = dtLastCheck.Rows[0]["checked_no"].ToString().Trim();
