@@ -791,10 +791,15 @@ namespace IXNETEC
                     this.dgvList.CurrentRow.Cells["dgvcConfirmedBy"].Value = m_DataLayer.CurrentUser.UserName;
                     this.dgvList.CurrentRow.Cells["dgvcConfirmedDate"].Value = ConfirmDate;
 
+                    foreach (DataRow MainRow in this.dtCheck.Select("main_flag=1"))
+                    {
+                        MainRow["main_flag"] = 0;
+                    }
                     DataRow[] CheckRow = this.dtCheck.Select("checked_id=" + strCheckedID);
                     if (CheckRow.Length > 0)
                     {
                         CheckRow[0].BeginEdit();
+                        CheckRow[0]["main_flag"] = 1;
                         CheckRow[0]["confirmed_flag"] = 1;
                         CheckRow[0]["confirmed_by"] = m_DataLayer.CurrentUser.UserName;
                         CheckRow[0]["confirmed_date"] = Convert.ToDateTime(ConfirmDate).ToString("yyyy年MM月dd日",

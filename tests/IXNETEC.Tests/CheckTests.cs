@@ -110,6 +110,22 @@ namespace IXNETEC.Tests
         }
 
         [Fact]
+        public void NextCountStartsFromThePeriodJustConfirmed()
+        {
+            string strNo = DateTime.Now.AddMonths(-2).ToString("yyyyMM");
+            TestDb.Execute("update ixnetec_check set checked_no=@p0", DateTime.Now.AddMonths(-3).ToString("yyyyMM"));
+            TestDb.Execute("insert into ixnetec_check (project_code, checked_no, checked_by, checked_date) values ('TTBSG', @p0, 'x', now())", strNo);
+            TestDb.Execute("insert into ixnetec_check_detail (project_code, checked_id, checked_no, company_type, company_code, owner_code, tray_code, book_qty, actual_qty, good_qty) values ('TTBSG', (select max(checked_id) from ixnetec_check), @p0, 'F', 'TTBSG', 'SGTPK', 'T1', 400, 400, 400)", strNo);
+            frmCheckList f = Ui.Show(new frmCheckList(dl));
+            Ui.When<frmCheckDetail>(d => Ui.Click(d, "tbtnConfirm"));
+            Ui.Click(f, "tbtnConfirm");
+            string strOpening = null;
+            Ui.When<frmCheckDetail>(d => { strOpening = Cell(d, "TTBSG", "dgvcHistory"); Ui.Click(d, "tbtnCancel"); });
+            Ui.Click(f, "tbtnCheck");
+            Assert.Equal("400", strOpening);
+        }
+
+        [Fact]
         public void FirstCountIsForLastMonth()
         {
             TestDb.Execute("delete from ixnetec_check");
