@@ -1126,9 +1126,9 @@ namespace IXNETEC
                 if (this.dgvMain.CurrentRow != null)
                 {
                     strTargetCompanyCode = "";
-                    // Edit uses the fixed code for every 'C' target, not only for the project
-                    // checked in btnAdd_Click.
-                    if (this.cmbTargetType.SelectedValue.ToString().Trim() == "C")
+                    // As in btnAdd_Click, a 'C' target of this project reads tray configuration
+                    // under a fixed company code.
+                    if (this.cmbTargetType.SelectedValue.ToString().Trim() == "C" && this.m_DataLayer.CurrentUser.ProjectCode == "TTBSG")
                     {
                         strTargetCompanyCode = "CA56";
                     }
@@ -1454,7 +1454,8 @@ namespace IXNETEC
                 // status fields stay equal.
                 case "0":
                     //对于需要确认前将发货方进行挑选的，以下代码有效
-                    if (m_DataLayer.CurrentUser.CompanyCode == "SGCPK")
+                    if ((m_DataLayer.CurrentUser.CompanyCode.Length >= 5 && m_DataLayer.CurrentUser.CompanyCode.Substring(0, 5) == "SGCPK")
+                        || m_DataLayer.CurrentUser.CompanyType == "W")
                     {
                         if (MessageBox.Show("你确实选择" + cmbSource.Text + "出库吗？", "操作提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                         {

@@ -43,6 +43,49 @@ namespace IXNETEC.Tests
         }
 
         [Fact]
+        public void WarehouseChangesTheSenderWhenItConfirms()
+        {
+            TestDb.Execute("insert into ixnetec_company (project_code, company_type, company_code, company_name, company_full_name) values ('TTBSG', 'W', 'W01', '一号仓', '一号仓'), ('TTBSG', 'W', 'W02', '二号仓', '二号仓')");
+            Seed("2403010001", "0", "F", "SGTPK", "2");
+            TestDb.Execute("update ixnetec_out set source_type='W', source_code='W01', source_name='一号仓'");
+            frmOutList list = Ui.Show(new frmOutList(TestDb.Login("w1", "W", "W01", 0)));
+            Pick(list, "dgvMain", "dgvcID");
+            Ui.When<frmOut>(fo => { Ui.Get<ComboBox>(fo, "cmbSource").SelectedValue = "W02"; Ui.Click(fo, "btnConfirm"); });
+            Ui.Click(list, "tbtnConfirm");
+            list.Close();
+            Assert.Equal("1|W02|二号仓", Scalar("select concat(mission_status, '|', source_code, '|', source_name) from ixnetec_out"));
+        }
+
+        [Fact]
+        public void TrayLineOfAnotherProjectIsEditedForItsDealer()
+        {
+            TestDb.Execute("insert into ixnetec_company (project_code, company_type, company_code, company_name, company_full_name) values ('P2', 'F', 'P2F', '二厂', '二厂'), ('P2', 'C', 'C002', '二号经销商', '二号经销商')");
+            TestDb.Execute("insert into ixnetec_tray (project_code, owner_code, tray_type, tray_code, tray_model) values ('P2', 'P2', 'C', 'T1', '1200×1000')");
+            TestDb.Execute("insert into ixnetec_user (project_code, user_code, user_password, user_name, company_type, company_code, company_name, company_full_name, admin_flag) values ('P2', 'u1', 'pw', 'u1', 'F', 'P2F', '二厂', '二厂', 0)");
+            DataLayer dl = new DataLayer();
+            Assert.Equal(BrineLin.DataLayerResult.OK, dl.IXNETECUserLogin("P2", "", "u1", "pw"));
+            string strCompanies = "";
+            frmOutList list = Ui.Show(new frmOutList(dl));
+            Ui.When<frmOut>(fo =>
+            {
+                Ui.Get<ComboBox>(fo, "cmbInOutType").SelectedValue = "1";
+                Ui.When<frmSelectClient>(fs => Ui.Click(fs, "btnOK"));
+                Ui.Click(fo, "btnSelectTarget");
+                Ui.When<frmOutTray>(ft => { Ui.Get<TextBox>(ft, "txtQty").Text = "12"; Ui.Click(ft, "btnOK"); });
+                Ui.Click(fo, "btnAdd");
+                // the line just added, edited: its dialog names the same dealer
+                DataGridView dgv = Ui.Get<DataGridView>(fo, "dgvMain");
+                dgv.CurrentCell = dgv.Rows[0].Cells["dgvcQty"];
+                Ui.When<frmOutTray>(ft => { strCompanies = Ui.Get<TextBox>(ft, "txtCompany").Text; ft.Close(); });
+                Ui.Click(fo, "btnEdit");
+                fo.Close();
+            });
+            Ui.Click(list, "tbtnAdd");
+            list.Close();
+            Assert.Equal("二号经销商", strCompanies);
+        }
+
+        [Fact]
         public void ReceiptIsConfirmedFromInList()
         {
             Seed("2403010001", "1", "F", "SGTPK", "2");
