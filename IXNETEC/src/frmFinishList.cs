@@ -412,7 +412,7 @@ namespace IXNETEC
                                 drs[i]["finish_confirmed_date"] = DateTime.Now.ToShortDateString();
                                 drs[i].EndEdit();
                             }
-                            dgvMain.CurrentRow.Cells["dgvcStatus"].Value = "9";
+                            (drs[0]["target_type"].ToString().Trim() == "C" ? dgvMain.CurrentRow.Cells["dgvcStatus"] : dgvIn.CurrentRow.Cells["dgvcInStatus"]).Value = "9";
                         }
                     }
                 }
