@@ -2055,7 +2055,7 @@ namespace IXNETEC
                     + SqlText(dgvMain.Rows[i].Cells["dgvcOwner"].Value.ToString()) + @"','"
                     + SqlText(dgvMain.Rows[i].Cells["dgvcModel"].Value.ToString()) + @"','"
                     + SqlText(dgvMain.Rows[i].Cells["dgvcModel"].FormattedValue.ToString().Trim()) + @"','"
-                    + SqlText(dgvMain.Rows[i].Cells["dgvcReceived"].Value.ToString()) + @"','"
+                    + SqlText(dgvMain.Rows[i].Cells["dgvcQty"].Value.ToString()) + @"','"
                     + SqlText(dgvMain.Rows[i].Cells["dgvcReceived"].Value.ToString()) + @"','"
                     + SqlText(dgvMain.Rows[i].Cells["dgvcGoodQty"].Value.ToString()) + @"','"
                     + SqlText(dgvMain.Rows[i].Cells["dgvcBadQty"].Value.ToString()) + @"','"
@@ -2075,7 +2075,7 @@ namespace IXNETEC
                     strS[0] = @"update ixnetec_company_configure set out_qty=out_qty-" + intOldSendQty.ToString().Trim() +
                     @" where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and company_code='CA56'";
                     strS[1] = @"update ixnetec_company_configure set in_qty=in_qty-" + intOldReturnQty.ToString().Trim() +
-                    @" where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and company_code='"+SqlText(strTransportTo)+"'";
+                    @" where project_code= '" + m_DataLayer.CurrentUser.ProjectCode + "' and company_code='"+SqlText(drSelected[0]["return_code"].ToString().Trim())+"'";
                     m_DataLayer.subExecuteSQLArray("", strS);
 
                     strS[0] = @"update ixnetec_company_configure set out_qty=out_qty+" + intTotalSendQty.ToString

@@ -198,6 +198,10 @@ namespace IXNETEC.Tests
         {
             Seed("2403010001", "3", "C", "C001", "1");
             TestDb.Execute("insert into ixnetec_out_tray (project_code, out_id, seq_no, send_return, owner_code, tray_code, tray_model, tray_qty, received_qty, good_qty, bad_qty, cargo_remark) values ('TTBSG', '2403010001', 2, 'R', 'TTBSG', 'T1', '1200×1000', 10, 10, 10, 0, '')");
+            // 8 of the 10 sent were received; the 10 returned went to SGTPK
+            TestDb.Execute("update ixnetec_out_tray set received_qty=8, good_qty=8 where send_return='S'");
+            TestDb.Execute("update ixnetec_out set return_type='F', return_code='SGTPK', return_name='托盘库'");
+            TestDb.Execute("insert into ixnetec_company_configure (project_code, company_type, company_code, in_qty) values ('TTBSG', 'F', 'SGTPK', 10), ('TTBSG', 'F', 'TTBSG', 0)");
             DataLayer dl = TestDb.Login("LJM", "F", "SGTPK", 0);
             frmReturnList list = Ui.Show(new frmReturnList(dl));
             Ui.Get<ComboBox>(list, "cmbStatus").SelectedValue = "3";
@@ -214,12 +218,15 @@ namespace IXNETEC.Tests
                 dgv.CurrentCell = dgv.Rows[1].Cells["dgvcQty"];
                 Ui.When<frmOutTray>(ft => { Ui.Get<TextBox>(ft, "txtQty").Text = "7"; Ui.Click(ft, "btnOK"); });
                 Ui.Click(fe, "btnEdit");
+                Ui.Get<ComboBox>(fe, "cmbReturn").SelectedValue = "TTBSG";
                 Ui.Click(fe, "btnSave");
             });
             Ui.Click(list, "tbtnModify");
             list.Close();
             Assert.Equal("3|7", Scalar("select concat(mission_status, '|', return_qty) from ixnetec_out"));
-            Assert.Equal("S|10,R|7", Scalar("select group_concat(concat(send_return, '|', tray_qty) order by seq_no) from ixnetec_out_tray"));
+            Assert.Equal("S|10|8,R|7|7", Scalar("select group_concat(concat(send_return, '|', tray_qty, '|', received_qty) order by seq_no) from ixnetec_out_tray"));
+            // the return moves from SGTPK to TTBSG
+            Assert.Equal("SGTPK|0,TTBSG|7", Scalar("select group_concat(concat(company_code, '|', in_qty) order by company_code) from ixnetec_company_configure"));
         }
 
         [Fact]
