@@ -1028,6 +1028,11 @@ namespace IXNETEC
             }
 
             flag = m_DataLayer.subExecuteSQL("", strSql);
+            if (flag < 0)
+            {
+                MessageBox.Show("操作失败，请检查网络连接！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
             intOperateType = OperateType.DEFAULT;
             #endregion
 

@@ -404,6 +404,11 @@ namespace IXNETEC
             }
 
             inReturn = m_DataLayer.subExecuteSQL("", strTempSql);
+            if (inReturn < 0)
+            {
+                MessageBox.Show("操作失败，请检查网络连接！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
             intOperateType = OperateType.DEFAULT;
 
             return true;
