@@ -677,9 +677,9 @@ namespace IXNETEC
                 }
   
                 string strColumnFrom = "A";
-                // Each row is written into columns A to G, up to 返还; the last array item, the
-                // button text of 详细情况, is left out.
-                string strColumnTo = "G";
+                // Each row is written into columns A to H, one cell per visible column, up to
+                // the button text of 详细情况.
+                string strColumnTo = "H";
                 rg = sheet.get_Range(strColumnFrom + rowcount.ToString().Trim(), strColumnTo + rowcount.ToString().Trim());
                 rg.Font.Size = 10;
                 rg.Value2 = Header;

@@ -237,7 +237,7 @@ namespace IXNETEC.Tests
             typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(r.Cells["dgvcDetail"].ColumnIndex, r.Index) });
             Assert.Equal("3|4", strNotes);
             Ui.Click(frm, "tbtnExport");
-            Assert.Contains("\t80\t0\t10\t0", File.ReadAllText(ExportTests.LastExport()));
+            Assert.Contains("\t80\t0\t10\t0\t查看...", File.ReadAllText(ExportTests.LastExport()));
             frm.Close();
         }
 
