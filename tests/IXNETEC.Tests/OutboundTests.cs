@@ -61,11 +61,8 @@ namespace IXNETEC.Tests
         {
             TestDb.Execute("insert into ixnetec_company (project_code, company_type, company_code, company_name, company_full_name) values ('P2', 'F', 'P2F', '二厂', '二厂'), ('P2', 'C', 'C002', '二号经销商', '二号经销商')");
             TestDb.Execute("insert into ixnetec_tray (project_code, owner_code, tray_type, tray_code, tray_model) values ('P2', 'P2', 'C', 'T1', '1200×1000')");
-            TestDb.Execute("insert into ixnetec_user (project_code, user_code, user_password, user_name, company_type, company_code, company_name, company_full_name, admin_flag) values ('P2', 'u1', 'pw', 'u1', 'F', 'P2F', '二厂', '二厂', 0)");
-            DataLayer dl = new DataLayer();
-            Assert.Equal(BrineLin.DataLayerResult.OK, dl.IXNETECUserLogin("P2", "", "u1", "pw"));
             string strCompanies = "";
-            frmOutList list = Ui.Show(new frmOutList(dl));
+            frmOutList list = Ui.Show(new frmOutList(TestDb.Login("u1", "F", "P2F", 0, "P2")));
             Ui.When<frmOut>(fo =>
             {
                 Ui.Get<ComboBox>(fo, "cmbInOutType").SelectedValue = "1";

@@ -70,13 +70,13 @@ namespace IXNETEC.Tests
         }
 
         /// <summary>
-        /// A DataLayer logged in as a user added to the seed's project TTBSG.
+        /// A DataLayer logged in as a user added to a project, the seed's TTBSG unless named.
         /// </summary>
-        public static DataLayer Login(string UserCode, string CompanyType, string CompanyCode, int AdminFlag)
+        public static DataLayer Login(string UserCode, string CompanyType, string CompanyCode, int AdminFlag, string ProjectCode = "TTBSG")
         {
-            Execute("insert into ixnetec_user (project_code, user_code, user_password, user_name, company_type, company_code, company_name, company_full_name, admin_flag) values ('TTBSG', @p0, 'pw', @p0, @p1, @p2, @p2, @p2, @p3)", UserCode, CompanyType, CompanyCode, AdminFlag);
+            Execute("insert into ixnetec_user (project_code, user_code, user_password, user_name, company_type, company_code, company_name, company_full_name, admin_flag) values (@p4, @p0, 'pw', @p0, @p1, @p2, @p2, @p2, @p3)", UserCode, CompanyType, CompanyCode, AdminFlag, ProjectCode);
             DataLayer dl = new DataLayer();
-            Assert.Equal(BrineLin.DataLayerResult.OK, dl.IXNETECUserLogin("TTBSG", "", UserCode, "pw"));
+            Assert.Equal(BrineLin.DataLayerResult.OK, dl.IXNETECUserLogin(ProjectCode, "", UserCode, "pw"));
             return dl;
         }
     }
